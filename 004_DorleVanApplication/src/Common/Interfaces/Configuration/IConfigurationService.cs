@@ -1,0 +1,12 @@
+using DorleVan.Domain.Contexts.Configuration.Component;
+
+namespace DorleVan.Application.Common.Interfaces.Configuration
+{
+    public interface IConfigurationService
+    {
+       /// <summary>
+       /// Returns the loaded component configuration.
+       /// </summary>
+       ConfigurationEntity Get();
+    }
+}

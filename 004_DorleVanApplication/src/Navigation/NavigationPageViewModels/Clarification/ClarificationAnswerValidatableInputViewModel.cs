@@ -1,0 +1,58 @@
+using DorleVan.Application.Navigation.Common.ValidatableInputField;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
+{
+    public class ClarificationAnswerValidatableInputViewModel : ValidatableInput, INotifyDataErrorInfo
+    {
+        private string _answerText;
+
+        public ClarificationAnswerValidatableInputViewModel(string answerText, bool isValid, string validationMessage) : base(isValid, validationMessage)
+        {
+            // Writing the field directly raises no change events during construction.
+            _answerText = answerText;
+        }
+
+        public string AnswerText
+        {
+            get
+            {
+                return _answerText;
+            }
+            set
+            {
+                // ValueUpdated fires on every assignment, even when Set finds the value unchanged;
+                // broadcast false keeps this to PropertyChanged without a messenger broadcast.
+                Set(ref _answerText, value, broadcast: false, "AnswerText"); ValueUpdated?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public override event EventHandler ValueUpdated;
+
+        protected override void RaiseErrorsChanged()
+        {
+            // Errors are reported against AnswerText.
+            ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(nameof(AnswerText)));
+        }
+
+        public IEnumerable GetErrors(string propertyName)
+        {
+            // This always returns one entry, whatever the property name or validity, and null
+            // becomes empty text.
+            return new List<string> { ValidationMessage ?? string.Empty };
+        }
+
+        public bool HasErrors
+        {
+            get
+            {
+                return IsInvalid;
+            }
+        }
+
+        public event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
+    }
+}

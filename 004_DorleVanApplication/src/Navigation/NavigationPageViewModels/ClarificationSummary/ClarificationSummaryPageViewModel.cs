@@ -1,0 +1,54 @@
+using System.Threading.Tasks;
+using DorleVan.Application.Common.Commanding;
+using DorleVan.Application.Navigation.Common;
+using DorleVan.Application.Navigation.Common.TicketModification.ViewModelModifiers;
+using DorleVan.Application.Navigation.Common.WizardModification;
+
+namespace DorleVan.Application.Navigation.NavigationPageViewModels.ClarificationSummary
+{
+    /// <summary>
+    /// Summary page. Only the additional title and description are editable; the default part is
+    /// shown read-only.
+    /// </summary>
+    public class ClarificationSummaryPageViewModel : PageViewModel
+    {
+        #region Properties
+
+        public AsyncCommand NextPageCommand { get; }
+        public AsyncCommand PreviousPageCommand { get; }
+        public ProblemDescriptionViewModel ProblemDescription { get; }
+        public ClarificationSummaryPageValidationResultWithInputs ValidationResult { get; }
+
+        #endregion
+
+        #region Constructors
+
+        public ClarificationSummaryPageViewModel(ProblemDescriptionViewModel problemDescription, ClarificationSummaryPageValidationResultWithInputs validationResult)
+        {
+            ProblemDescription = problemDescription;
+            ValidationResult = validationResult;
+
+            // Blocks repeat forward clicks while navigation is pending. Going back stays always
+            // enabled.
+            NextPageCommand = new AsyncCommand(OnNextPage, () => !NavigateForwardClicked);
+            PreviousPageCommand = new AsyncCommand(OnPreviousPage);
+        }
+
+        #endregion
+
+        #region Methods
+
+        private async Task OnNextPage()
+        {
+            // Both directions hand over the additional text so that it is kept either way.
+            await NavigateForward(new ClarificationSummaryTicketModifier(ProblemDescription.GetAdditionalProblemDescription()), WizardSettingsModifier.NoModification);
+        }
+
+        private async Task OnPreviousPage()
+        {
+            await NavigateBackward(new ClarificationSummaryTicketModifier(ProblemDescription.GetAdditionalProblemDescription()), WizardSettingsModifier.NoModification);
+        }
+
+        #endregion
+    }
+}

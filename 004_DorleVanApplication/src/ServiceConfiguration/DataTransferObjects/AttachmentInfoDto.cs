@@ -1,0 +1,15 @@
+using DorleVan.Domain.Contexts.TicketData.Attachments;
+
+namespace DorleVan.Application.ServiceConfiguration.DataTransferObjects
+{
+    /// <summary>
+    /// Range, Limit and MaxFileSizeInBytes are passed on only for FileAdditionFromPattern entries.
+    /// </summary>
+    public record AttachmentInfoDto(
+        string Id,
+        AttachmentInfoType AttachmentInfoType,
+        string Value,
+        TimeSpan? Range,
+        int? Limit,
+        long? MaxFileSizeInBytes);
+}

@@ -1,0 +1,9 @@
+namespace DorleVan.Domain.Contexts.Configuration.Component.Clarification
+{
+    public enum SystemProviderForAnswer
+    {
+        FIN,
+        CurrentRelease,
+        HardwareId
+    }
+}

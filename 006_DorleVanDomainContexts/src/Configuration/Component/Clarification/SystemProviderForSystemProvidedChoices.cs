@@ -1,0 +1,8 @@
+namespace DorleVan.Domain.Contexts.Configuration.Component.Clarification
+{
+	public enum SystemProviderForSystemProvidedChoices
+	{
+		PrinterList,
+		ReleaseList
+	}
+}

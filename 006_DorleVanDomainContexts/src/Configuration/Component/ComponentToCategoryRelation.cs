@@ -1,0 +1,20 @@
+using DorleVan.Domain.Contexts.TicketData;
+using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
+
+namespace DorleVan.Domain.Contexts.Configuration.Component
+{
+    /// <summary>
+    /// Middle level of the configuration tree. A single entry in Categories lets the client skip
+    /// the category screen.
+    /// </summary>
+    [ExcludeFromCodeCoverage]
+    public class ComponentToCategoryRelation
+    {
+        public Component Component { get; }
+
+        public List<CategoryToClarificationRelation> Categories { get; }
+
+        public ComponentToCategoryRelation(Component component, List<CategoryToClarificationRelation> categories) => (Component, Categories) = (component, categories);
+    }
+}

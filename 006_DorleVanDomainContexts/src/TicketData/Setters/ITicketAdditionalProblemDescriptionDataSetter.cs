@@ -1,0 +1,7 @@
+namespace DorleVan.Domain.Contexts.TicketData.Setters
+{
+	public interface ITicketAdditionalProblemDescriptionDataSetter
+	{
+		void SetAdditionalProblemDescription(AdditionalProblemDescription additionalProblemDescription);
+	}
+}

@@ -1,0 +1,9 @@
+using DorleVan.Domain.Contexts.TicketData.Users;
+
+namespace DorleVan.Domain.Contexts.TicketData.Setters
+{
+	public interface ITicketContactInfoSetter
+	{
+		void SetUserInfo(ContactInfo contactInfo);
+	}
+}

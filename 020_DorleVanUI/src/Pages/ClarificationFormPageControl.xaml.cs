@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace DorleVanUI.Pages
+{
+	public partial class ClarificationFormPageControl : UserControl
+	{
+		/// <summary>
+		/// Code-behind only; the DataContext comes from the template selector.
+		/// </summary>
+		public ClarificationFormPageControl()
+		{
+			InitializeComponent();
+		}
+	}
+}
