@@ -11,10 +11,10 @@ namespace DorleVan.Domain.Contexts.Configuration.Component
     [ExcludeFromCodeCoverage]
     public class ComponentToCategoryRelation
     {
-        public Component Component { get; }
+        public TicketData.Component Component { get; }
 
         public List<CategoryToClarificationRelation> Categories { get; }
 
-        public ComponentToCategoryRelation(Component component, List<CategoryToClarificationRelation> categories) => (Component, Categories) = (component, categories);
+        public ComponentToCategoryRelation(TicketData.Component component, List<CategoryToClarificationRelation> categories) => (Component, Categories) = (component, categories);
     }
 }
