@@ -14,6 +14,9 @@ namespace DorleVan.CrossCutting
         /// Defaults mix simulated company, user and ticket data with live hardware identification.
         /// </summary>
         public static SimulationOrLive TicketCreation { get; set; } = SimulationOrLive.Simulation;
+        public static SimulationOrLive RtsTopics { get; set; } = SimulationOrLive.Simulation;
+        public static SimulationOrLive PredictionService { get; set; } = SimulationOrLive.Simulation;
+        public static SimulationOrLive StatusFileWriter { get; set; } = SimulationOrLive.Simulation;
         /// <summary>
         /// The three delays form a scale: short 200 ms, general 1 s, long 3 s.
         /// </summary>
@@ -24,7 +27,7 @@ namespace DorleVan.CrossCutting
         /// <summary>
         /// Uses its own two-value enum: simulated or empty, with no live option.
         /// </summary>
-        public static SimulationOrEmpty SystemNumber { get; set; } = SimulationOrEmpty.Simulated;
+        public static SimulationOrEmpty SystemNumber { get; set; } = SimulationOrEmpty.Simulation;
 
         //Intended for checking specific things, simulate to check only the rest of the process
         public static SimulationOrDefaultOrNull UserData { get; set; } = SimulationOrDefaultOrNull.Simulation;
@@ -35,6 +38,6 @@ namespace DorleVan.CrossCutting
         public static SimulationOrDefaultOrNull VehicleData { get; set; } = SimulationOrDefaultOrNull.Simulation;
 
         //The following should not be needed in the hands of the user, as the executable file will be made according to what it is wanted
-        public static IntOrProd IntOrProd { get; set; } = IntOrProd.Prod;
+        public static IntOrProd IntOrProd { get; set; } = IntOrProd.Production;
     }
 }

@@ -1,12 +1,13 @@
 namespace DorleVan.Infrastructure.Configuration
 {
     using DorleVan.Application.Common.Interfaces.Configuration;
+    using DorleVan.Application.ServiceConfiguration;
 
     /// <summary>
     /// Holds the configuration of the configuration service, which is used to deserialize the root configuration file.
     /// </summary>
     /// <seealso cref="DorleVan.Application.Common.Interfaces.Configuration.IConfigurationServiceSettings" />
-    public class ConfigurationServiceSettings : IConfigurationServiceSettings
+    public class ConfigurationServiceSettings : IConfigurationServiceSettings, IGarritecSupportServiceConfigurationReaderSettings
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="ConfigurationServiceSettings"/> class.
@@ -56,5 +57,9 @@ namespace DorleVan.Infrastructure.Configuration
         /// Gets the full file path+name of the soft recovery configuration for china.
         /// </summary>
         public string SoftRecoveryConfigurationForChinaFilePath { get; }
+
+        string IGarritecSupportServiceConfigurationReaderSettings.DefaultGarritecSupportServiceConfigurationFilePath => DefaultConfigurationFilePath;
+
+        string IGarritecSupportServiceConfigurationReaderSettings.SoftRecoveryGarritecSupportServiceConfigurationFilePath => SoftRecoveryConfigurationFilePath;
     }
 }

@@ -11,6 +11,7 @@ public static class DependencyInjectionExtension
     {
         // Single instance so that every consumer sees the list stored by one Set call.
         containerBuilder.RegisterType<ConfigurationService>().As<IConfigurationService>().SingleInstance();
+        containerBuilder.RegisterType<ConfigurationFactory>();
     }
     /// <summary>
     /// Design time and simulation register the same shared service, so the Set before Get rule
@@ -19,9 +20,11 @@ public static class DependencyInjectionExtension
     public static void AddInfrastructureConfigurationForDesignTime(this ContainerBuilder containerBuilder)
     {
         containerBuilder.RegisterType<ConfigurationService>().As<IConfigurationService>().SingleInstance();
+        containerBuilder.RegisterType<ConfigurationFactory>();
     }
     public static void AddInfrastructureConfigurationForSimulation(this ContainerBuilder containerBuilder)
     {
         containerBuilder.RegisterType<ConfigurationService>().As<IConfigurationService>().SingleInstance();
+        containerBuilder.RegisterType<ConfigurationFactory>();
     }
 }

@@ -1,9 +1,11 @@
 using System.Diagnostics.CodeAnalysis;
 using Autofac;
+using DorleVan.Application.GarritecSupportService.Interfaces;
 using DorleVan.Application.RTS.Interfaces;
 using DorleVan.CrossCutting;
 using DorleVan.CrossCutting.Enums;
 using DorleVan.Infrastructure.RTS.DesignTime;
+using DorleVan.Infrastructure.RTS.GarritecSupportService;
 using DorleVan.Infrastructure.RTS.Mappings;
 using DorleVan.Infrastructure.RTS.Simulation;
 
@@ -30,7 +32,17 @@ namespace DorleVan.Infrastructure.RTS
       containerBuilder.RegisterType<TicketCreationApiFactory>().As<ITicketCreationApiFactory>();
       containerBuilder.RegisterType<TicketRetrievalApiFactory>().As<ITicketRetrievalApiFactory>();
 
-      containerBuilder.RegisterType<BodyDtoCreator>().As<IBodyDtoCreator>();
+      // BodyDtoCreator (IBodyDtoCreator) is not in the build: it reads ticket members the current domain no longer has (see README).
+    }
+
+    /// <summary>
+    /// The support-service client of the current wizard's transfer, with its settings (also read by
+    /// the support-package link generator). The same for the live and the simulation setup.
+    /// </summary>
+    public static void AddGarritecSupportServiceClient(this ContainerBuilder containerBuilder, IGarritecSupportServiceClientSettings settings)
+    {
+      containerBuilder.RegisterInstance(settings).As<IGarritecSupportServiceClientSettings>();
+      containerBuilder.RegisterType<GarritecSupportServiceClient>().As<IGarritecSupportServiceClient>();
     }
 
     /// <summary>
@@ -63,7 +75,7 @@ namespace DorleVan.Infrastructure.RTS
       containerBuilder.RegisterInstance(new RtsConfigurationSettings(2, 10));
       containerBuilder.RegisterType<RetailTicketServiceClient>().As<IRetailTicketServiceClient>();
 
-      containerBuilder.RegisterType<BodyDtoCreator>().As<IBodyDtoCreator>();
+      // BodyDtoCreator (IBodyDtoCreator) is not in the build: it reads ticket members the current domain no longer has (see README).
       if (SimulationSettings.RtsTopics == SimulationOrLive.Live) 
       { containerBuilder.RegisterType<RetailTopicServiceClient>().As<IRetailTopicServiceClient>(); }
       else

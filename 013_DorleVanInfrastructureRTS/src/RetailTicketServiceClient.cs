@@ -5,9 +5,9 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Common.Logging;
-using DaimlerOpenIdConnect.Enums;
-using DaimlerOpenIdConnect.Exceptions;
-using DaimlerOpenIdConnect.Interfaces;
+using OpenIdConnect.Enums;
+using OpenIdConnect.Exceptions;
+using OpenIdConnect.Interfaces;
 using DorleVan.Application.Authentication.Interfaces;
 using DorleVan.Application.Common.Exceptions;
 using DorleVan.Application.DiagnosisDeviceInformation.Interfaces;
@@ -196,7 +196,7 @@ namespace DorleVan.Infrastructure.RTS
                     { 
                         var openIdTokenState = await _openIdConnectService.RefreshTokens();
 
-                        if (openIdTokenState != RefreshTokenResult.OK)
+                        if (openIdTokenState != RefreshTokenResult.Success)
                         {
                             // If the refresh fails, the retry is abandoned and the caller gets
                             // this exception instead of a second request with a stale token.

@@ -1,5 +1,5 @@
 using Common.Logging;
-using DaimlerOpenIdConnect.Interfaces;
+using OpenIdConnect.Interfaces;
 using DorleVan.Domain.Contexts.Configuration.Language;
 using DorleVan.Application.Authentication.Interfaces;
 using DorleVan.Application.Common.Exceptions;

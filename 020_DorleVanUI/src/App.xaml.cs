@@ -22,6 +22,7 @@ using DorleVan.Domain.Contexts.DiagnosisDeviceInformation;
 using DorleVanUI.ViewModels;
 using DorleVanUI.Wiring;
 using Platform = DorleVan.Domain.Contexts.DiagnosisDeviceInformation.Platform;
+using IContainer = Autofac.IContainer;
 
 namespace DorleVanUI
 {
@@ -51,7 +52,7 @@ namespace DorleVanUI
                 var unexpectedExceptionLogMessage = "An (unexpected) exception occurred and was caught by DorleVan AppDispatcherUnhandledException method.";
                 Logger.Error(unexpectedExceptionLogMessage, ex.Exception);
                 Logger.Info("Will show message box to user with message from exception.");
-                var vm = new SimpleMessageBoxViewModel(ex.Exception.Message ?? string.Empty, SimpleMessageBoxType.Error, Properties.Resources.OkButton);
+                var vm = new SimpleMessageBoxViewModel(ex.Exception.Message ?? string.Empty, SimpleMessageBoxType.Error, DorleVanUI.Properties.Resources.OkButton);
                 new SimpleMessageBoxView { DataContext = vm }.ShowDialog();
             }));
         }
@@ -85,8 +86,8 @@ namespace DorleVanUI
                     if (Container is null)
                     {
                         Logger.Error("Could not startup successfully: the ioc container is null. Will show message box to user and exit application.");
-                        MessageBox.Show(Properties.Resources.UnhandledExceptionShutdownApplicationLabel,
-                            Properties.Resources.MainTitle, MessageBoxButton.OK);
+                        MessageBox.Show(DorleVanUI.Properties.Resources.UnhandledExceptionShutdownApplicationLabel,
+                            DorleVanUI.Properties.Resources.MainTitle, MessageBoxButton.OK);
                         Logger.Error("The application exits with exit code -1");
                         System.Environment.Exit(-1);
                         return;

@@ -18,7 +18,7 @@ using DorleVanUI.ViewModels;
 using Common.Logging;
 using MediatR;
 using DorleVanUI.Properties;
-using SystemInterface;
+using SupportToolSystemWrapper.Interfaces;
 
 namespace DorleVanUI
 {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Threading;
-using GalaSoft.MvvmLight.Messaging;
+using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Win32;
 using DorleVan.Application.Common.Messaging;
 using DorleVanUI.Dialogs;
@@ -37,13 +37,13 @@ namespace DorleVanUI
 
             SystemEvents.DisplaySettingsChanged += SystemEvents_DisplaySettingsChanged;
 
-            Messenger.Default.Register<AuthenticationInProgressMessage>(this, OnAuthenticationInProgressMessageReceived);
-            Messenger.Default.Register<SignInExceptionMessage>(this, OnSignInExceptionMessageReceived);
-            Messenger.Default.Register<OnAuthenticatedMessage>(this, OnAuthenticatedMessageReceived);
-            Messenger.Default.Register<OnTransferErrorMessage>(this, OnTransferErrorMessageReceived);
-            Messenger.Default.Register<TicketSubmissionProcessFinishedMessage>(this, OnTransferTicketCommandSuccessfulMessageReceived);
-            Messenger.Default.Register<ExportTicketForEmailCommandSuccessfulMessage>(this, OnExportTicketForEmailCommandSuccessfulMessageReceived);
-            Messenger.Default.Register<RetrievedXsfTicketInformationMessage>(this, OnRetrievedXsfTicketInformationMessageReceived);
+            WeakReferenceMessenger.Default.Register<AuthenticationInProgressMessage>(this, (r, m) => OnAuthenticationInProgressMessageReceived(m));
+            WeakReferenceMessenger.Default.Register<SignInExceptionMessage>(this, (r, m) => OnSignInExceptionMessageReceived(m));
+            WeakReferenceMessenger.Default.Register<OnAuthenticatedMessage>(this, (r, m) => OnAuthenticatedMessageReceived(m));
+            WeakReferenceMessenger.Default.Register<OnTransferErrorMessage>(this, (r, m) => OnTransferErrorMessageReceived(m));
+            WeakReferenceMessenger.Default.Register<TicketSubmissionProcessFinishedMessage>(this, (r, m) => OnTransferTicketCommandSuccessfulMessageReceived(m));
+            WeakReferenceMessenger.Default.Register<ExportTicketForEmailCommandSuccessfulMessage>(this, (r, m) => OnExportTicketForEmailCommandSuccessfulMessageReceived(m));
+            WeakReferenceMessenger.Default.Register<RetrievedXsfTicketInformationMessage>(this, (r, m) => OnRetrievedXsfTicketInformationMessageReceived(m));
         }
 
         private void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs ex)

@@ -1,6 +1,6 @@
 using System.Threading.Tasks;
 using DaimlerOpenIdConnect.Enums;
-using DaimlerOpenIdConnect.Interfaces;
+using OpenIdConnect.Interfaces;
 using DorleVanUI.Properties;
 
 namespace DorleVanUI

@@ -29,7 +29,8 @@ namespace SupportPackageCreationWrapper
         /// <summary>
         ///     Default constructor to create a semi intelligent CreateSupportPackageEngine()
         /// </summary>
-        public CreateSupportPackageEngine()
+        /// <remarks>The device API address and key and the logger factory are taken in the form the caller uses; this engine reads the device through SystemInformationProvider and logs through Common.Logging.</remarks>
+        public CreateSupportPackageEngine(string dpApiBaseUrl, Microsoft.Extensions.Logging.ILoggerFactory loggerFactory, string apiKey)
         {
             try
             {
@@ -112,15 +113,19 @@ namespace SupportPackageCreationWrapper
         ///     Creates support package for the given vehicle in the given path or overwrites the base file name.
         /// </summary>
         /// <param name="supportPackageId">The package id in the csn file.</param>
-        /// <param name="vehicleFilter">The vehicle filter (FIN) in string format.</param>
+        /// <param name="vehicleId">The vehicle filter (FIN) in string format.</param>
         /// <param name="additionalFiles">Additional files to add to the package.</param>
-        /// <param name="splitSize">An optional splitt size e.g. to overwerite the default values.</param>
-        /// <param name="timeout">An optional timeout to overwerite the default values.</param>
-        /// <param name="targetFileName">The target path defined by the user.</param>
+        /// <param name="maxZipSizeInMb">An optional splitt size e.g. to overwerite the default values.</param>
+        /// <param name="maxNumberOfZips">An optional limit of the zips the package may be split into.</param>
+        /// <param name="outputDirectory">The target path (.zip) or target folder defined by the user.</param>
         /// <returns>Returns a list of support package files.</returns>
-        public async Task<List<SupportPackageFile>> CreateSupportPackage(string supportPackageId, string vehicleFilter,
-            IReadOnlyCollection<IFileInfo> additionalFiles, int? splitSize, int? timeout, string targetFileName)
+        public async Task<List<SupportPackageFile>> CreateSupportPackage(string supportPackageId, string vehicleId,
+            IReadOnlyCollection<IFileInfo> additionalFiles, int? maxZipSizeInMb, int? maxNumberOfZips, string outputDirectory)
         {
+            // A folder gets the generated file name; a .zip path is the target file itself.
+            var targetFileName = outputDirectory == null || string.Equals(_pathWrapper.GetExtension(outputDirectory), ".zip", StringComparison.OrdinalIgnoreCase)
+                ? outputDirectory
+                : _pathWrapper.Combine(outputDirectory, _pathWrapper.GetFileName(_supportPackageTargetPathService.GetArchiveBaseFilePath(supportPackageId)));
             // Only null falls back to a generated name; an empty string is passed through to the
             // tool as is.
             if (targetFileName == null)
@@ -129,9 +134,10 @@ namespace SupportPackageCreationWrapper
             }
 
             // On failure the tool's exit code is only logged, so callers see
-            // SupportPackageWasNotBuiltException without the reason.
+            // SupportPackageWasNotBuiltException without the reason. No timeout is given, so the
+            // configured one applies.
             var callPackageCreatorSuccess = await _supportPackageCreationService.CallPackageCreator(supportPackageId,
-                vehicleFilter, targetFileName, timeout, additionalFiles, splitSize);
+                vehicleId, targetFileName, null, additionalFiles, maxZipSizeInMb);
             if (!callPackageCreatorSuccess)
             {
                 throw new SupportPackageWasNotBuiltException();
@@ -142,6 +148,12 @@ namespace SupportPackageCreationWrapper
             // collected rather than just the target file itself.
             var zipPaths = GetAllZipFilesFromSupportPackageBaseName(targetFileName);
             supportPackages.AddRange(zipPaths.Select(fileName => new SupportPackageFile(fileName)));
+            if (maxNumberOfZips > 0 && supportPackages.Count > maxNumberOfZips)
+            {
+                Logger.Error($"Support package was split into {supportPackages.Count} zips, more than the {maxNumberOfZips} allowed.");
+                throw new SupportPackageWasNotBuiltException($"Support package was split into {supportPackages.Count} zips, more than the {maxNumberOfZips} allowed.");
+            }
+
             return supportPackages;
         }
 

@@ -1,7 +1,9 @@
+using System.Reflection;
 using CommunityToolkit.Mvvm.Messaging;
 using DorleVan.Application.Common.Messaging;
 using DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInformation;
 using DorleVan.CrossCutting;
+using Microsoft.Extensions.Logging;
 
 namespace DorleVan.Application.DiagnosisDeviceInformation;
 
@@ -23,14 +25,14 @@ public sealed class EventTriggeredLoaderHandling : IDisposable
 
     public void Dispose()
     {
-        WeakReferenceMessenger.Default.Unregister<EventTriggeredLoaderHandling>(this);
+        WeakReferenceMessenger.Default.Unregister<OnAuthenticatedMessage>(this);
     }
 
     private async void OnAuthenticated(object recipient, OnAuthenticatedMessage obj)
     {
-        // Only Open Shell authentication starts the loaders; every other authentication type is
-        // ignored.
-        if (obj.AuthenticationType != TicketAuthenticationType.OpenShellAuthentication)
+        // Only a first sign-in starts the loaders; a re-authentication (retry after login) keeps
+        // the data already loaded.
+        if (obj.AuthenticationType != AuthenticationType.FirstTime)
         {
             return;
         }

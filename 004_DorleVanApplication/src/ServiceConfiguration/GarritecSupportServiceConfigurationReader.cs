@@ -1,5 +1,4 @@
 using Microsoft.Extensions.Logging;
-using DorleVan.Application.ServiceConfiguration.Convertors;
 using DorleVan.Application.ServiceConfiguration.DataTransferObjects;
 using DorleVan.CrossCutting;
 using DorleVan.Domain.Contexts.Configuration.SoftRecoveryMode;

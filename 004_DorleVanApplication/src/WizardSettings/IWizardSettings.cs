@@ -12,4 +12,6 @@ public interface IWizardSettings
     bool LogoutAutomaticallyAfterSubmit { get; }
 
     bool SkipMainComponentSelection { get; }
+
+    bool CreateStatusFileWithXsfId { get; }
 }

@@ -9,4 +9,5 @@ public interface IWizardSettingsSetter : IWizardSettings
     void SetSkipAttachments(bool skipAttachments);
     void SetLogoutAutomaticallyAfterSubmit(bool logoutAfterSubmit);
     void SetSkipMainComponentSelection();
+    void SetCreateStatusFileWithXsfId(bool createStatusFileWithXsfId);
 }

@@ -10,6 +10,12 @@ public class WizardSettings : IWizardSettingsSetter, IWizardSettings
     public bool LogoutAutomaticallyAfterSubmit { get; private set; }
     public bool SkipAttachmentsPage { get; private set; }
     public bool SkipMainComponentSelection { get; private set; }
+    public bool CreateStatusFileWithXsfId { get; private set; }
+
+    public void SetCreateStatusFileWithXsfId(bool createStatusFileWithXsfId)
+    {
+        CreateStatusFileWithXsfId = createStatusFileWithXsfId;
+    }
 
     public void SetIsOpenShell(bool isOpenShell)
     {

@@ -1,12 +1,13 @@
 namespace DorleVan.CrossCutting.Enums
 {
     /// <summary>
-    /// Selects the environment; the default is Prod.
+    /// Selects the environment; the default is Production.
     /// </summary>
     public enum IntOrProd
     {
-        Int,
-        Prod
+        Integration,
+        Production,
+        QS2
     }
 
     /// <summary>
@@ -15,13 +16,13 @@ namespace DorleVan.CrossCutting.Enums
     public enum SimulationOrDefaultOrNull
     {
         Simulation,
-        TypeDefaults,
+        Default,
         Null
     }
 
     public enum SimulationOrEmpty
     {
-        Simulated,
+        Simulation,
         Empty
     }
 

@@ -1,6 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using Autofac;
 using DorleVan.Application;
+using DorleVanUI.ViewModels;
 using DorleVanUI.Wiring;
 
 namespace DorleVanUI.Extensions

@@ -17,6 +17,7 @@ using DorleVan.Application.Navigation.NavigationPageViewModels.Attachments;
 using DorleVan.Application.RTS.Commands.TransferTicket;
 using DorleVan.Application.RTS.Commands.TransferTicket.StatusFileExport;
 using DorleVan.Application.RTS.Interfaces;
+using DorleVan.Application.ServiceConfiguration;
 using DorleVan.CrossCutting;
 using DorleVan.CrossCutting.Enums;
 using DorleVan.Domain.Contexts.Configuration.SoftRecoveryMode;
@@ -68,22 +69,8 @@ namespace DorleVanUI.IoC
 
 		public ContainerBuilderFactory()
 		{
-			// Wraps the configured soft recovery use case, operation step and symptom as
-			// predictions. They serve as the fallback content when no predicted field content is
-			// available.
-			var softRecoverySettingsFactory = new SoftRecoverySettingsFactory(
-				new PredictedFieldContentOrFallback(
-					new UseCasePrediction(Settings.Default.SoftRecoveryUseCase, true),
-					new OperationStepPrediction(Settings.Default.SoftRecoveryOperationStep),
-					new SymptomPrediction(Settings.Default.SoftRecoverySymptom)));
-
-			// The three null arguments leave the optional inputs unset. Only the active flag and
-			// the fallback predictions from the factory shape the result.
-			_softRecoverySettings = softRecoverySettingsFactory.Create(
-				Settings.Default.SoftRecoveryModeActive,
-				null,
-				null,
-				null);
+			// Only the active flag shapes the result.
+			_softRecoverySettings = new SoftRecoverySettingsFactory().Create(Settings.Default.SoftRecoveryModeActive);
 		}
 
 		/// <summary>
@@ -123,13 +110,13 @@ namespace DorleVanUI.IoC
 			containerBuilder.AddInfrastructureAuthentication();
 			containerBuilder.AddInfrastructureCommon();
 			containerBuilder.AddInfrastructureConfiguration();
-			containerBuilder.AddInfrastructureDiagnosePlatform();
+			containerBuilder.AddInfrastructureDiagnosePlatform(new EnvironmentSettings(Settings.Default.DpApiBaseUrl, Settings.Default.DpApiKey));
 			containerBuilder.AddInfrastructureFileSelection();
 			containerBuilder.AddInfrastructureOperatingSystem();
 			containerBuilder.AddInfrastructureRTS(_rtsConfigurationSettings);
 			containerBuilder.AddInfrastructureScreenshot();
 			containerBuilder.AddInfrastructureScreenshotMarking();
-			containerBuilder.AddInfrastructureSupportPackages(_softRecoverySettings);
+			containerBuilder.AddInfrastructureSupportPackages(_softRecoverySettings, Settings.Default.DpApiBaseUrl, Settings.Default.DpApiKey);
 			containerBuilder.AddInfrastructureQUARAVEX();
 			containerBuilder.AddInfrastructureXDIAG();
 			containerBuilder.AddInfrastructurePredictionService();
@@ -139,18 +126,16 @@ namespace DorleVanUI.IoC
 			// module also registers one of these interfaces, the instance registered here wins.
 			containerBuilder.RegisterInstance<ISupportPackageCreationServiceSettings>(new SupportPackageCreationServiceSettings(
 				Settings.Default.SupportPackageResultFolderPath,
-				Settings.Default.SupportPackageSplitSize,
-				Settings.Default.SoftRecoverySupportPackageType,
 				Settings.Default.DeviceInfoFilePath));
 
 			containerBuilder.RegisterInstance<ISupportPackageDuplicatorSettings>(new SupportPackageDuplicatorSettings(
 				Settings.Default.SupportToolTempFolderPath));
 
-			containerBuilder.RegisterInstance<IConfigurationServiceSettings>(new ConfigurationServiceSettings(
+			containerBuilder.RegisterInstance(new ConfigurationServiceSettings(
 				Settings.Default.ExternalConfigurationPathForDefaultMode,
 				Settings.Default.ExternalConfigurationPathForDefaultModeInChina,
 				Settings.Default.ExternalConfigurationPathForSoftRecoveryMode,
-				Settings.Default.ExternalConfigurationPathForSoftRecoveryModeInChina));
+				Settings.Default.ExternalConfigurationPathForSoftRecoveryModeInChina)).As<IConfigurationServiceSettings, IGarritecSupportServiceConfigurationReaderSettings>();
 
 			containerBuilder.RegisterInstance<ILanguageConfigurationServiceSettings>(new LanguageConfigurationServiceSettings(
 				Settings.Default.SupportLanguagesConfigurationPath));
@@ -229,9 +214,9 @@ namespace DorleVanUI.IoC
 				// The same integration defaults are also registered as PredictionFallbackValues,
 				// this time with named arguments. Keep the two registrations in step.
 				containerBuilder.RegisterInstance(new PredictionFallbackValues(
-					useCase: Settings.Default.RetailTicketServiceDefaultUseCaseIdIntegration,
-					operationStep: Settings.Default.RetailTicketServiceDefaultOperationStepIntegration,
-					symptom: Settings.Default.RetailTicketServiceDefaultSymptomIdIntegration));
+					useCasePrediction: Settings.Default.RetailTicketServiceDefaultUseCaseIdIntegration,
+					operationStepPrediction: Settings.Default.RetailTicketServiceDefaultOperationStepIntegration,
+					symptomPrediction: Settings.Default.RetailTicketServiceDefaultSymptomIdIntegration));
 			}
 			else
 			{
@@ -273,9 +258,9 @@ namespace DorleVanUI.IoC
 				// PredictionServiceSettings call above. Each value still matches its own
 				// parameter.
 				containerBuilder.RegisterInstance(new PredictionFallbackValues(
-					useCase: Settings.Default.RetailTicketServiceDefaultUseCaseId,
-					operationStep: Settings.Default.RetailTicketServiceDefaultOperationStep,
-					symptom: Settings.Default.RetailTicketServiceDefaultSymptomId));
+					useCasePrediction: Settings.Default.RetailTicketServiceDefaultUseCaseId,
+					operationStepPrediction: Settings.Default.RetailTicketServiceDefaultOperationStep,
+					symptomPrediction: Settings.Default.RetailTicketServiceDefaultSymptomId));
 			}
 		}
 
@@ -334,24 +319,22 @@ namespace DorleVanUI.IoC
 				Settings.Default.PredictionServiceRequestTimoutInSeconds));
 
 			containerBuilder.RegisterInstance(new PredictionFallbackValues(
-				useCase: Settings.Default.RetailTicketServiceDefaultUseCaseIdIntegration,
-				operationStep: Settings.Default.RetailTicketServiceDefaultOperationStepIntegration,
-				symptom: Settings.Default.RetailTicketServiceDefaultSymptomIdIntegration));
+				useCasePrediction: Settings.Default.RetailTicketServiceDefaultUseCaseIdIntegration,
+				operationStepPrediction: Settings.Default.RetailTicketServiceDefaultOperationStepIntegration,
+				symptomPrediction: Settings.Default.RetailTicketServiceDefaultSymptomIdIntegration));
 
 			containerBuilder.RegisterInstance<ISupportPackageCreationServiceSettings>(new SupportPackageCreationServiceSettings(
 				Settings.Default.SupportPackageResultFolderPath,
-				Settings.Default.SupportPackageSplitSize,
-				Settings.Default.SoftRecoverySupportPackageType,
 				Settings.Default.DeviceInfoFilePath));
 
 			containerBuilder.RegisterInstance<ISupportPackageDuplicatorSettings>(new SupportPackageDuplicatorSettings(
 				Settings.Default.SupportToolTempFolderPath));
 
-			containerBuilder.RegisterInstance<IConfigurationServiceSettings>(new ConfigurationServiceSettings(
+			containerBuilder.RegisterInstance(new ConfigurationServiceSettings(
 				Settings.Default.ExternalConfigurationPathForDefaultMode,
 				Settings.Default.ExternalConfigurationPathForDefaultModeInChina,
 				Settings.Default.ExternalConfigurationPathForSoftRecoveryMode,
-				Settings.Default.ExternalConfigurationPathForSoftRecoveryModeInChina));
+				Settings.Default.ExternalConfigurationPathForSoftRecoveryModeInChina)).As<IConfigurationServiceSettings, IGarritecSupportServiceConfigurationReaderSettings>();
 
 			containerBuilder.RegisterInstance<ILanguageConfigurationServiceSettings>(new LanguageConfigurationServiceSettings(
 				Settings.Default.SupportLanguagesConfigurationPath));
@@ -404,7 +387,7 @@ namespace DorleVanUI.IoC
 			containerBuilder.AddInfrastructureRTSForSimulation();
 			containerBuilder.AddInfrastructureScreenshotForSimulation();
 			containerBuilder.AddInfrastructureScreenshotMarkingForSimulation();
-			containerBuilder.AddInfrastructureSupportPackagesForSimulation(_softRecoverySettings);
+			containerBuilder.AddInfrastructureSupportPackagesForSimulation(_softRecoverySettings, Settings.Default.DpApiBaseUrl, Settings.Default.DpApiKey);
 			containerBuilder.AddInfrastructureQUARAVEXForSimulation();
 			containerBuilder.AddInfrastructureXDIAGForSimulation();
 			containerBuilder.AddInfrastructurePredictionServiceForSimulation();
@@ -462,24 +445,22 @@ namespace DorleVanUI.IoC
 				Settings.Default.PredictionServiceRequestTimoutInSeconds));
 
 			containerBuilder.RegisterInstance(new PredictionFallbackValues(
-				useCase: Settings.Default.RetailTicketServiceDefaultUseCaseIdIntegration,
-				operationStep: Settings.Default.RetailTicketServiceDefaultOperationStepIntegration,
-				symptom: Settings.Default.RetailTicketServiceDefaultSymptomIdIntegration));
+				useCasePrediction: Settings.Default.RetailTicketServiceDefaultUseCaseIdIntegration,
+				operationStepPrediction: Settings.Default.RetailTicketServiceDefaultOperationStepIntegration,
+				symptomPrediction: Settings.Default.RetailTicketServiceDefaultSymptomIdIntegration));
 
 			containerBuilder.RegisterInstance<ISupportPackageCreationServiceSettings>(new SupportPackageCreationServiceSettings(
 				Settings.Default.SupportPackageResultFolderPath,
-				Settings.Default.SupportPackageSplitSize,
-				Settings.Default.SoftRecoverySupportPackageType,
 				Settings.Default.DeviceInfoFilePath));
 
 			containerBuilder.RegisterInstance<ISupportPackageDuplicatorSettings>(new SupportPackageDuplicatorSettings(
 				Settings.Default.SupportToolTempFolderPath));
 
-			containerBuilder.RegisterInstance<IConfigurationServiceSettings>(new ConfigurationServiceSettings(
+			containerBuilder.RegisterInstance(new ConfigurationServiceSettings(
 				Settings.Default.ExternalConfigurationPathForDefaultMode,
 				Settings.Default.ExternalConfigurationPathForDefaultModeInChina,
 				Settings.Default.ExternalConfigurationPathForSoftRecoveryMode,
-				Settings.Default.ExternalConfigurationPathForSoftRecoveryModeInChina));
+				Settings.Default.ExternalConfigurationPathForSoftRecoveryModeInChina)).As<IConfigurationServiceSettings, IGarritecSupportServiceConfigurationReaderSettings>();
 
 			containerBuilder.RegisterInstance<ILanguageConfigurationServiceSettings>(new LanguageConfigurationServiceSettings(
 				Settings.Default.SupportLanguagesConfigurationPath));

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Controls;
-using GalaSoft.MvvmLight.Messaging;
+using CommunityToolkit.Mvvm.Messaging;
 using DorleVan.Application.Common.Messaging;
 using DorleVanUI.Dialogs;
 using DorleVanUI.Properties;
@@ -16,10 +16,10 @@ namespace DorleVanUI.Pages
 		public AttachmentSelectionPageControl()
 		{
 			InitializeComponent();
-			Messenger.Default.Register<ScreenshotOrVideoCreationExceptionMessage>(this,
-				OnScreenshotOrVideoCreationException);
-			Messenger.Default.Register<ImageEditExceptionMessage>(this, OnImageEditException);
-			Messenger.Default.Register<FileViewerExceptionMessage>(this, OnFileViewerException);
+			WeakReferenceMessenger.Default.Register<ScreenshotOrVideoCreationExceptionMessage>(this,
+				(r, m) => OnScreenshotOrVideoCreationException(m));
+			WeakReferenceMessenger.Default.Register<ImageEditExceptionMessage>(this, (r, m) => OnImageEditException(m));
+			WeakReferenceMessenger.Default.Register<FileViewerExceptionMessage>(this, (r, m) => OnFileViewerException(m));
 		}
 
 		private void OnFileViewerException(FileViewerExceptionMessage obj)

@@ -171,10 +171,6 @@ namespace SupportPackageCreationWrapper.Internal
                 var guid = Guid.NewGuid();
                 var mapName = guid.ToString();
 
-                var mmfs = new MemoryMappedFileSecurity();
-                // Everyone gets full control so the tool, which may run under another account, can
-                // open the mapping.
-                mmfs.AddAccessRule(new AccessRule<MemoryMappedFileRights>(new SecurityIdentifier(WellKnownSidType.WorldSid, null), MemoryMappedFileRights.FullControl, AccessControlType.Allow));
 
                 var serialized = JsonConvert.SerializeObject(additionalFiles.Select(af => af.FullName));
 

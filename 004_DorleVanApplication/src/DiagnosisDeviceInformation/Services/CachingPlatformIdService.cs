@@ -1,3 +1,5 @@
+using System.Reflection;
+using Microsoft.Extensions.Logging;
 using DorleVan.Application.Common.Exceptions;
 using DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInformation.Loaders.Interfaces;
 using DorleVan.Application.DiagnosisDeviceInformation.Interfaces;

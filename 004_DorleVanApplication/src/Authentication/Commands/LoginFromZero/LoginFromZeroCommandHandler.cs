@@ -13,12 +13,12 @@ namespace DorleVan.Application.Authentication.Commands.LoginFromZero
             _loginFromZeroService = loginFromZeroService;
         }
 
-        public Task Handle(LoginFromZeroCommand request, CancellationToken cancellationToken)
+        public Task<Unit> Handle(LoginFromZeroCommand request, CancellationToken cancellationToken)
         {
             // The handler completes as soon as the login has started. The outcome is reported
             // later through messages sent by LoginFromZeroService.
             _loginFromZeroService.LoginFromZero(request.AuthenticationType);
-            return Task.CompletedTask;
+            return Unit.Task;
         }
     }
 }

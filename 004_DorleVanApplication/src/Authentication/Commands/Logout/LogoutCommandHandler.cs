@@ -23,13 +23,15 @@ namespace DorleVan.Application.Authentication.Commands.Logout
         /// With CheckForAutomaticLogoutFlag set, logout happens only when
         /// LogoutAutomaticallyAfterSubmit is true.
         /// </summary>
-        public async Task Handle(LogoutCommand request, CancellationToken cancellationToken)
+        public async Task<Unit> Handle(LogoutCommand request, CancellationToken cancellationToken)
         {
             // Skip logout when CheckForAutomaticLogoutFlag is true and the LogoutAutomaticallyAfterSubmit wasn't set
             if (!request.CheckForAutomaticLogoutFlag || (request.CheckForAutomaticLogoutFlag && _wizardSettings.LogoutAutomaticallyAfterSubmit))
             {
                 await _logoutService.Logout();
             }
+
+            return Unit.Value;
         }
     }
 }

@@ -1,4 +1,6 @@
+using System.Reflection;
 using MediatR;
+using Microsoft.Extensions.Logging;
 using DorleVan.CrossCutting;
 
 namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInformation;
@@ -13,7 +15,7 @@ public class LoadDeviceInformationCommandHandler : IRequestHandler<LoadDeviceInf
         _infrastructureLoaders = infrastructureLoaders;
     }
 
-    public async Task Handle(LoadDeviceInformationCommand request, CancellationToken cancellationToken)
+    public async Task<Unit> Handle(LoadDeviceInformationCommand request, CancellationToken cancellationToken)
     {
         Logger.LogTrace("Start infrastructure loaders - program was started");
         
@@ -21,5 +23,7 @@ public class LoadDeviceInformationCommandHandler : IRequestHandler<LoadDeviceInf
         // empty, so this does nothing.
         foreach (var programStartLoader in _infrastructureLoaders.ProgramStartLoaders)
             await programStartLoader.StartLoading();
+
+        return Unit.Value;
     }
 }

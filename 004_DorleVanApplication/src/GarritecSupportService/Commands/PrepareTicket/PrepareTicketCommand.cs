@@ -18,7 +18,6 @@ using DorleVan.Application.GarritecSupportService.Submission;
 using DorleVan.CrossCutting;
 using DorleVan.Domain.Contexts.Submission;
 using DorleVan.Domain.Contexts.TicketData;
-using DorleVan.Domain.Contexts.GarritecSupportService.ErrorControl;
 using OpenIdConnect.Enums;
 using OpenIdConnect.Exceptions;
 

@@ -5,6 +5,7 @@ using DorleVan.Application.Common.Exceptions;
 using DorleVan.Application.GarritecSupportService.Attachments;
 using DorleVan.CrossCutting;
 using DorleVan.Domain.Contexts.TicketData;
+using SupportPackageCreationWrapper;
 using SupportPackagesShared.DataTypes;
 using SupportToolSystemWrapper.Interfaces;
 using System.Reflection;

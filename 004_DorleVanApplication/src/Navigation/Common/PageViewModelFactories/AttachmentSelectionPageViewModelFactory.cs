@@ -44,7 +44,7 @@ namespace DorleVan.Application.Navigation.Common.PageViewModelFactories
 		{
 			// The persisted ticket is read on every Create call, so a page rebuilt after failed
 			// validation shows the file list as currently stored.
-			Attachments attachments = (await _persistenceService.Get()).Files;
+			List<TicketFile> attachments = (await _persistenceService.Get()).Files;
 			
 			return new AttachmentSelectionPageViewModel(
 				attachments,

@@ -15,13 +15,13 @@ namespace DorleVan.Application.Navigation.Common.PageViewModelFactories
     /// </summary>
     public class CategorySelectionPageViewModelFactory : GeneralPageViewModelFactory<CategorySelectionPageValidationResult>
     {
-        private readonly IConfigurationService _configurationService;
+        private readonly IConfigurationEntityService _configurationService;
         private readonly IMediator             _mediator;
         private readonly IPersistenceService   _persistenceService;
 
         public CategorySelectionPageViewModelFactory(IMediator             mediator,
                                                      IPersistenceService   persistenceService,
-                                                     IConfigurationService configurationService)
+                                                     IConfigurationEntityService configurationService)
         {
             _mediator             = mediator;
             _persistenceService   = persistenceService;

@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 using DorleVan.Application.Common.Interfaces;
 using DorleVan.Application.Common.Mappings;
 using DorleVan.Application.Navigation.NavigationPageViewModels.Clarification;
-using DorleVan.Domain.Contexts.Configuration.Clarification;
+using DorleVan.Domain.Contexts.Configuration.Component.Clarification;
 using DorleVan.Domain.Contexts.TicketData;
 using MediatR;
 

@@ -13,10 +13,10 @@ namespace DorleVan.Application.Navigation.Common.PageViewModelFactories
     public class ComponentSelectionPageViewModelFactory : GeneralPageViewModelFactory<ComponentSelectionPageValidationResultWithInputs>
     {
         private readonly IPersistenceService _persistenceService;
-        private readonly IConfigurationService _configurationService;
+        private readonly IConfigurationEntityService _configurationService;
         private readonly IMediator _mediator;
 
-        public ComponentSelectionPageViewModelFactory(IPersistenceService persistenceService, IConfigurationService configurationService, IMediator mediator)
+        public ComponentSelectionPageViewModelFactory(IPersistenceService persistenceService, IConfigurationEntityService configurationService, IMediator mediator)
         {
             _persistenceService = persistenceService;
             _configurationService = configurationService;

@@ -11,7 +11,7 @@ namespace DorleVan.Application.Navigation.Common.ValidatableInputField
     {
         private T _value;
 
-        public ReadOnlyInput(T value, bool isValid, string? validationMessage) : base(isValid, validationMessage)
+        public ReadOnlyInput(T value, bool verificationState, string? errorText) : base(verificationState, errorText)
         {
             _value = value;
         }

@@ -48,8 +48,8 @@ namespace DorleVan.Application.Navigation.Common.ValidatableInputField
 	{
 		private T _value;
 
-		public ValidatableInput(T value, bool isValid, string validationMessage)
-		: base(isValid, validationMessage)
+		public ValidatableInput(T value, bool verificationState, string errorText)
+		: base(verificationState, errorText)
 		{
 			Value = value;
 		}

@@ -5,9 +5,9 @@ using JetBrains.Annotations;
 using MediatR;
 using DorleVan.Application.Common.Commanding;
 using DorleVan.Application.Common.Messaging;
+using DorleVan.Application.Navigation.Common;
 using DorleVan.Application.Navigation.Common.TicketModification;
 using DorleVan.Application.Navigation.Common.Validation;
-using DorleVan.Application.Navigation.Common.WizardModification;
 using DorleVan.Application.Navigation.NavigationPageViewModels.Login;
 using DorleVan.Application.TicketData.Commands.SetComponentSelection;
 using DorleVan.Domain.Contexts.TicketData;
@@ -41,7 +41,7 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.ComponentSele
 
         private async Task OnPreviousPage()
         {
-            await NavigateBackward(TicketModifier.NoModification, WizardSettingsModifier.NoModification);
+            await NavigateBackward(TicketModifier.NoModification);
         }
 
         [NotNull, ItemNotNull]
@@ -59,7 +59,7 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.ComponentSele
             {
                 component.IsSelectionButtonEnabled = false;
             }
-            await NavigateForward(TicketModifier.NoModification, WizardSettingsModifier.NoModification);
+            await NavigateForward(TicketModifier.NoModification);
         }
 
         protected override void Dispose(bool disposing)

@@ -12,7 +12,6 @@ using DorleVan.Application.Navigation.Common.ValidatableInputField;
 using DorleVan.Application.Navigation.Common.Validation;
 using DorleVan.Application.Navigation.Common.WizardModification;
 using DorleVan.Application.Navigation.NavigationPageViewModels.Login;
-using DorleVan.Application.Validation.Commands.SubmitValidation;
 using DorleVan.Application.Validation.Queries.GetValidationResult;
 using DorleVan.Domain.Contexts.TicketData;
 

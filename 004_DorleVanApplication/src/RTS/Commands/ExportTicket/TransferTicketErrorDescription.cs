@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using DaimlerOpenIdConnect.Exceptions;
+using OpenIdConnect.Exceptions;
 
 namespace DorleVan.Application.RTS.Commands.ExportTicket
 {
@@ -21,7 +21,7 @@ namespace DorleVan.Application.RTS.Commands.ExportTicket
             var sb = new StringBuilder();
             // Enum.GetName returns null for a value that is not defined, and the line then ends
             // just after the colon.
-            sb.AppendLine($"Refresh access token error: {Enum.GetName(typeof(DaimlerOpenIdConnect.Enums.RefreshTokenResult), tokenRefreshException.RefreshTokenResult)}");
+            sb.AppendLine($"Refresh access token error: {Enum.GetName(typeof(OpenIdConnect.Enums.RefreshTokenResult), tokenRefreshException.RefreshTokenResult)}");
             sb.AppendLine(tokenRefreshException.ToString());
             this.ErrorDescription = sb.ToString();
         }

@@ -9,9 +9,9 @@ namespace DorleVan.Application.RTS.Commands.TransferTicket
 {
     public class PredictedValueConfigurationExtractor : IPredictedValueConfigurationExtractor
     {
-        private readonly IConfigurationService _configurationService;
+        private readonly IConfigurationEntityService _configurationService;
 
-        public PredictedValueConfigurationExtractor(IConfigurationService configurationService)
+        public PredictedValueConfigurationExtractor(IConfigurationEntityService configurationService)
         {
             _configurationService = configurationService;
         }

@@ -2,7 +2,7 @@ using System;
 using System.Reflection;
 using System.Threading.Tasks;
 using Common.Logging;
-using DaimlerOpenIdConnect.Exceptions;
+using OpenIdConnect.Exceptions;
 using GalaSoft.MvvmLight.Messaging;
 using DorleVan.Application.Authentication.Commands.Logout;
 using DorleVan.Application.Common.Exceptions;

@@ -1,15 +1,14 @@
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using MediatR;
-using DorleVan.Application.Common.Interfaces.Configuration;
-using DorleVan.Application.WizardSettings;
-using DorleVan.Domain.Contexts.TicketData;
-using DorleVan.Domain.Contexts.TicketData.Setters;
+using Microsoft.Extensions.Logging;
+using DorleVan.CrossCutting;
 
 namespace DorleVan.Application.TicketData.Commands.HandleArguments
 {
     /// <summary>
-    /// Carries a category id given as a start argument; the handler compares it in upper case.
+    /// Carries a category id given as a start argument.
     /// </summary>
     public class CategoryParameterCommand : IRequest
     {
@@ -23,45 +22,17 @@ namespace DorleVan.Application.TicketData.Commands.HandleArguments
 
     public class CategoryParameterCommandHandler : IRequestHandler<CategoryParameterCommand, Unit>
     {
-        private readonly IConfigurationService _configurationService;
-        private readonly ITicketSetterService _ticketSetterService;
-        private readonly IWizardSettingsSetter _wizardSettingsSetter;
-
-        public CategoryParameterCommandHandler(
-            IConfigurationService configurationService,
-            ITicketSetterService ticketSetterService,
-            IWizardSettingsSetter wizardSettingsSetter)
-        {
-            _configurationService = configurationService;
-            _wizardSettingsSetter = wizardSettingsSetter;
-            _ticketSetterService = ticketSetterService;
-        }
+        private static readonly ILogger Logger = LoggerProvider.GetLogger(MethodBase.GetCurrentMethod()!.DeclaringType!);
 
         /// <summary>
-        /// An id not found in the configuration is ignored without logging, and no ticket field or
-        /// skip flag changes.
+        /// The current configuration lists main components only and the ticket holds no category,
+        /// so the category id cannot preselect anything; it is logged and the wizard starts as
+        /// usual.
         /// </summary>
-        public async Task<Unit> Handle(CategoryParameterCommand request, CancellationToken cancellationToken)
+        public Task<Unit> Handle(CategoryParameterCommand request, CancellationToken cancellationToken)
         {
-            // Upper-casing makes the lookup case-insensitive, e.g. "ab1" matches a configured
-            // "AB1". A null CatId throws here.
-            var catId = request.CatId.ToUpperInvariant();
-            var configuration = _configurationService.Get();
-
-            var fullQualifiedCategory = configuration.GetFullQualifiedCategory(new CategoryId(catId));
-            if (fullQualifiedCategory != null)
-            {
-                // Main component, component and category are set together so the ticket holds a
-                // consistent path from one configuration entry.
-                await _ticketSetterService.SetMainComponentId(fullQualifiedCategory.MainComponent.Id);
-                await _ticketSetterService.SetComponentId(fullQualifiedCategory.Component.Id);
-                await _ticketSetterService.SetCategory(fullQualifiedCategory.Category);
-
-                // The category page is skipped only when all three fields were set above.
-                _wizardSettingsSetter.SetSkipCategorySelection();
-            }
-
-            return Unit.Value;
+            Logger.LogWarning($"Start argument category id '{request.CatId}' is ignored: the wizard has no category selection.");
+            return Unit.Task;
         }
     }
 }

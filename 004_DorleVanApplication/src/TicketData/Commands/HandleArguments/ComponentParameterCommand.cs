@@ -30,13 +30,13 @@ public class ComponentParameterCommandHandler : IRequestHandler<ComponentParamet
     /// The id is upper-cased before mapping, so the mapper only sees upper-case ids. A blank id or
     /// one the mapper does not recognise leaves the ticket unchanged. CategoryId is never read.
     /// </summary>
-    public async Task Handle(ComponentParameterCommand request, CancellationToken cancellationToken)
+    public async Task<Unit> Handle(ComponentParameterCommand request, CancellationToken cancellationToken)
     {
         var componentId = request.ComponentId?.ToUpperInvariant();
 
         if (string.IsNullOrWhiteSpace(componentId))
         {
-            return;
+            return Unit.Value;
         }
 
         var mapper = new ArgumentsToApplicationTypeMapper();
@@ -44,9 +44,10 @@ public class ComponentParameterCommandHandler : IRequestHandler<ComponentParamet
 
         if (sourceApplication == null)
         {
-            return;
+            return Unit.Value;
         }
 
         await _ticketSetterService.SetSourceApplication(new SourceApplication(sourceApplication));
+        return Unit.Value;
     }
 }

@@ -4,7 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Common.Logging;
 using MediatR;
-using DorleVan.Application.Common.Interfaces.Configuration;
+using DorleVan.Application.Common.Interfaces;
 using DorleVan.Application.WizardSettings;
 using DorleVan.Domain.Contexts.TicketData;
 using DorleVan.Domain.Contexts.TicketData.Setters;
@@ -43,55 +43,29 @@ namespace DorleVan.Application.TicketData.Commands.HandleArguments
         }
 
         /// <summary>
-        /// Main component ids are checked before component ids, so an id present as both is treated
-        /// as a main component.
+        /// The current configuration lists main components only, so the id is looked up among
+        /// them. An unknown id leaves the ticket unchanged and only logs a warning.
         /// </summary>
         public async Task<Unit> Handle(MainOrSubComponentParameterCommand request, CancellationToken cancellationToken)
         {
             // Upper-cased so the argument matches configured ids regardless of its case; a null id
             // throws here.
             var mainOrSubComponent = request.MainOrSubComponentId.ToUpperInvariant();
-            var configuration = _configurationService.Get();
 
-            var selectedMainComponentRelation =
-                configuration.Data.FirstOrDefault(mcr => mcr.MainComponent.Id.Equals(new MainComponentId(mainOrSubComponent)));
+            var selectedMainComponent =
+                _configurationService.Get().FirstOrDefault(mainComponent => mainComponent.Id.Equals(new MainComponentId(mainOrSubComponent)));
 
-            if (selectedMainComponentRelation != null)
+            if (selectedMainComponent != null)
             {
-                await _ticketSetterService.SetMainComponentId(selectedMainComponentRelation.MainComponent.Id);
-                // Only the main component page is skipped; the user still picks the component.
+                await _ticketSetterService.SetMainComponent(selectedMainComponent);
+                // Only the main component page is skipped.
                 _wizardSettingsSetter.SetSkipMainComponentSelection();
-                Logger.Debug("Set '" + selectedMainComponentRelation.MainComponent.Id.Id + "' as main component id.");
+                Logger.Debug("Set '" + selectedMainComponent.Id.Id + "' as main component id.");
             }
             else
             {
-                // Fallback: find the first main component that contains a component with this id.
-                selectedMainComponentRelation =
-                    configuration.Data.FirstOrDefault(
-                        mcr => mcr.Components.Any(ccr => ccr.Component.Id.Equals(new ComponentId(mainOrSubComponent))));
-
-                if (selectedMainComponentRelation != null)
-                {
-                    // The owning main component is set as well, so the ticket's component always
-                    // sits under its parent.
-                    await _ticketSetterService.SetMainComponentId(selectedMainComponentRelation.MainComponent.Id);
-                    Logger.Debug("Set '" + selectedMainComponentRelation.MainComponent.Id.Id + "' as main component id.");
-
-                    // First cannot throw here, since the relation was selected because such a
-                    // component exists in it.
-                    var componentToCategoryRelation =
-                        selectedMainComponentRelation.Components.First(ccr => ccr.Component.Id.Equals(new ComponentId(mainOrSubComponent)));
-
-                    await _ticketSetterService.SetComponentId(componentToCategoryRelation.Component.Id);
-                    _wizardSettingsSetter.SetSkipComponentSelection();
-                    Logger.Debug("Set '" + componentToCategoryRelation.Component.Id.Id + "' as component id.");
-                }
-                else
-                {
-                    // An unknown id leaves the ticket unchanged and only logs a warning.
-                    Logger.Warn("Given parameter '" + mainOrSubComponent +
-                                "' is no (main) component! Please check configuration file.");
-                }
+                Logger.Warn("Given parameter '" + mainOrSubComponent +
+                            "' is no main component! Please check configuration file.");
             }
 
             return Unit.Value;

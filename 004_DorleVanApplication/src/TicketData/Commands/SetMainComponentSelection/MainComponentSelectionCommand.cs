@@ -26,8 +26,9 @@ public class MainComponentSelectionCommandHandler : IRequestHandler<MainComponen
     /// <summary>
     /// Forwards the selection as given; null is not checked here.
     /// </summary>
-    public async Task Handle(MainComponentSelectionCommand request, CancellationToken cancellationToken)
+    public async Task<Unit> Handle(MainComponentSelectionCommand request, CancellationToken cancellationToken)
     {
         await _ticketSetterService.SetMainComponent(request.MainComponent);
+        return Unit.Value;
     }
 }

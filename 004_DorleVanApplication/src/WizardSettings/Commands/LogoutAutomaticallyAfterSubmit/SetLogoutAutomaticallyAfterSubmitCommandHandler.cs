@@ -14,9 +14,9 @@ public class SetLogoutAutomaticallyAfterSubmitCommandHandler : IRequestHandler<S
     /// <summary>
     /// Overwrites the flag every time, so the last command sent decides the value.
     /// </summary>
-    public Task Handle(SetLogoutAutomaticallyAfterSubmitFlagCommand request, CancellationToken cancellationToken)
+    public Task<Unit> Handle(SetLogoutAutomaticallyAfterSubmitFlagCommand request, CancellationToken cancellationToken)
     {
         _wizardSettingsSetter.SetLogoutAutomaticallyAfterSubmit(request.LogoutAfterSubmit);
-        return Task.CompletedTask;
+        return Unit.Task;
     }
 }

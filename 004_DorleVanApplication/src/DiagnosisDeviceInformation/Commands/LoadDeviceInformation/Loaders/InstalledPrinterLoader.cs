@@ -23,6 +23,11 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
         }
 
         /// <summary>
+        /// A failed load gives null to readers instead of an exception.
+        /// </summary>
+        protected override bool ShouldThrowOnLoadingError => false;
+
+        /// <summary>
         /// An empty printer list counts as a failed load, just as a null result does.
         /// </summary>
         protected override bool DataLoadingSuccessFul(InstalledPrinters loadedData)

@@ -27,6 +27,11 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
         }
 
         /// <summary>
+        /// A failed load gives null to readers instead of an exception.
+        /// </summary>
+        protected override bool ShouldThrowOnLoadingError => false;
+
+        /// <summary>
         /// Any non-null result counts as success, even if it holds no topics.
         /// </summary>
         protected override bool DataLoadingSuccessFul(RtsServiceResult loadedData)

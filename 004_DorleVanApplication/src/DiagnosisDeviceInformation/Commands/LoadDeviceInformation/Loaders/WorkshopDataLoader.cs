@@ -1,7 +1,6 @@
 using Microsoft.Extensions.Logging;
 using DorleVan.Application.Common;
 using DorleVan.Application.Common.Exceptions;
-using DorleVan.Application.Common.Models;
 using DorleVan.Application.Common.TicketSetters;
 using DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInformation.Loaders.Base;
 using DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInformation.Loaders.Interfaces;

@@ -13,5 +13,11 @@ public enum InfrastructureLoaderMode
     /// <summary>
     /// In this loading mode the data gets refreshed after specific events.
     /// </summary>
-    Refreshable
+    Refreshable,
+
+    /// <summary>
+    /// In this loading mode the data only gets downloaded once, started by the first read if no
+    /// one started it before.
+    /// </summary>
+    WaitForSingleLoad
 }

@@ -2,7 +2,7 @@ using DorleVan.Domain.Contexts.Configuration.Component;
 
 namespace DorleVan.Application.Common.Interfaces.Configuration
 {
-    public interface IConfigurationService
+    public interface IConfigurationEntityService
     {
        /// <summary>
        /// Returns the loaded component configuration.

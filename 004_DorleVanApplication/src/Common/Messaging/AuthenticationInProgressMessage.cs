@@ -1,0 +1,8 @@
+namespace DorleVan.Application.Common.Messaging;
+
+/// <summary>
+/// Sent while the sign-in runs in the browser; carries no data.
+/// </summary>
+public class AuthenticationInProgressMessage
+{
+}
