@@ -83,8 +83,8 @@ namespace DorleVan.Infrastructure.XDIAG
             var handler = new HttpClientHandler { Proxy = _networkInformationService.GetWebProxy(basePath) };
             HttpClient client = await _openIdConnectService.GetAuthenticatedHttpClient(handler);
             var uri = basePath + BifAddress;
-            client.DefaultRequestHeaders.Add(BifHeaderNameForHardwareId, xdiagQuerySettings.DaiHardwareId);
-            client.DefaultRequestHeaders.Add(BifHeaderNameForAppId, xdiagQuerySettings.DaiApplicationId);
+            client.DefaultRequestHeaders.Add(BifHeaderNameForHardwareId, xdiagQuerySettings.GardezoHardwareId);
+            client.DefaultRequestHeaders.Add(BifHeaderNameForAppId, xdiagQuerySettings.GardezoApplicationId);
 
             Logger.LogInformation($"Request Uri: '{uri}'");
             var response = await client.GetAsync(uri, cancellationToken);

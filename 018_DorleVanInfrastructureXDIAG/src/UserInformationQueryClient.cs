@@ -78,8 +78,8 @@ namespace DorleVan.Infrastructure.XDIAG
             // Asks for plain text, which is why the body arrives as bare elements without an XML
             // declaration or root.
             client.DefaultRequestHeaders.Add("Accept", "text/plain;charset=UTF-8");
-            client.DefaultRequestHeaders.Add(BifHeaderNameForHardwareId, xdiagQuerySettings.DaiHardwareId);
-            client.DefaultRequestHeaders.Add(BifHeaderNameForAppId, xdiagQuerySettings.DaiApplicationId);
+            client.DefaultRequestHeaders.Add(BifHeaderNameForHardwareId, xdiagQuerySettings.GardezoHardwareId);
+            client.DefaultRequestHeaders.Add(BifHeaderNameForAppId, xdiagQuerySettings.GardezoApplicationId);
 
             Logger.LogInformation($"Request Uri: '{uri}'");
             var response = await client.GetAsync(uri, cancellationToken);

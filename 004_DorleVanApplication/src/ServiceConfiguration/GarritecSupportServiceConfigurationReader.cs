@@ -70,10 +70,10 @@ namespace DorleVan.Application.ServiceConfiguration
                 foreach (var attachment in garritecSupportServiceConfiguration.AttachmentInfoList)
                     switch (attachment.AttachmentInfoType)
                     {
-                        case AttachmentInfoType.FileFromSupportPackage:
+                        case AttachmentInfoType.SupportPackage:
                             attachmentInfoList.Add(new AttachmentFromSupportPackage(attachment.Value));
                             break;
-                        case AttachmentInfoType.FileAdditionFromPattern:
+                        case AttachmentInfoType.Pattern:
                             attachmentInfoList.Add(new AttachmentAdditionFromPattern(
                                 attachment.Value,
                                 attachment.Range,

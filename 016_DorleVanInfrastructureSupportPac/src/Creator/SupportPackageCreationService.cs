@@ -4,7 +4,6 @@ using DorleVan.Application.Attachment.Interfaces;
 using DorleVan.Application.GarritecSupportService.Attachments;
 using DorleVan.CrossCutting;
 using DorleVan.Domain.Contexts.TicketData.Attachments;
-using DorleVan.Domain.Exceptions;
 using SupportPackageCreationWrapper;
 using SupportPackagesShared.DataTypes;
 using SupportToolSystemWrapper.Interfaces;

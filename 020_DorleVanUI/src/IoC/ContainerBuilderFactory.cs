@@ -16,6 +16,7 @@ using DorleVan.Application.Monitoring;
 using DorleVan.Application.Navigation.NavigationPageViewModels.Attachments;
 using DorleVan.Application.RTS.Commands.TransferTicket;
 using DorleVan.Application.RTS.Commands.TransferTicket.StatusFileExport;
+using DorleVan.Application.GarritecSupportService.Submission;
 using DorleVan.Application.RTS.Interfaces;
 using DorleVan.Application.ServiceConfiguration;
 using DorleVan.CrossCutting;
@@ -32,6 +33,7 @@ using DorleVan.Infrastructure.OperatingSystem;
 using DorleVan.Infrastructure.OperatingSystem.Monitoring;
 using DorleVan.Infrastructure.Persistence;
 using DorleVan.Infrastructure.RTS;
+using DorleVan.Infrastructure.RTS.GarritecSupportService;
 using DorleVan.Infrastructure.RTS.Settings;
 using DorleVan.Infrastructure.Screenshot;
 using DorleVan.Infrastructure.Screenshot.Simulation;
@@ -45,6 +47,7 @@ using DorleVan.Infrastructure.XDIAG;
 using DorleVan.Infrastructure.XSFSymptomPredictionService;
 using DorleVanUI.Extensions;
 using DorleVanUI.Properties;
+using Microsoft.Extensions.Logging;
 using Module = Autofac.Module;
 
 namespace DorleVanUI.IoC
@@ -85,6 +88,9 @@ namespace DorleVanUI.IoC
 			// MediatR and the request handlers come first. The later application, main project and
 			// infrastructure registrations can then depend on IMediator and ServiceFactory.
 			AddMediator(new WrappingWriter(), containerBuilder);
+			// Every logger comes from the one process-wide factory.
+			containerBuilder.RegisterInstance(LoggerProvider.LoggerFactory).As<ILoggerFactory>();
+			containerBuilder.RegisterGeneric(typeof(Logger<>)).As(typeof(ILogger<>));
 			containerBuilder.AddRegistrationsForApplicationProject();
 			containerBuilder.RegisterInfrastructureLoaders();
 
@@ -121,6 +127,19 @@ namespace DorleVanUI.IoC
 			containerBuilder.AddInfrastructureXDIAG();
 			containerBuilder.AddInfrastructurePredictionService();
 			containerBuilder.AddInfrastructureSubmissionStatusFile();
+
+			containerBuilder.AddGarritecSupportServiceClient(new GarritecSupportServiceClientSettings(
+				Settings.Default.GarritecSupportServiceBaseUrl,
+				Settings.Default.GarritecSupportServiceBaseUrlInChina,
+				Settings.Default.OverallTimeForXsfIdRetrieval,
+				Settings.Default.DelayTimeForXsfIdRetrievalBetweenRetries,
+				Settings.Default.GarritecSupportServiceSourceSystemPath,
+				Settings.Default.GarritecSupportServiceSupportEntry,
+				Settings.Default.SupportPackageServiceBaseUrl));
+
+			containerBuilder.RegisterInstance<ISubmitPreparedTicketSettings>(new SubmitPreparedTicketSettings(
+				Settings.Default.GarritecSupportSystemHomepage,
+				Settings.Default.GarritecSupportSystemHomepageInChina));
 
 			// These settings instances are registered after the infrastructure modules. If a
 			// module also registers one of these interfaces, the instance registered here wins.
@@ -392,6 +411,19 @@ namespace DorleVanUI.IoC
 			containerBuilder.AddInfrastructureXDIAGForSimulation();
 			containerBuilder.AddInfrastructurePredictionServiceForSimulation();
 			containerBuilder.AddInfrastructureSubmissionStatusFileSimulation();
+
+			containerBuilder.AddGarritecSupportServiceClient(new GarritecSupportServiceClientSettings(
+				Settings.Default.GarritecSupportServiceBaseUrl,
+				Settings.Default.GarritecSupportServiceBaseUrlInChina,
+				Settings.Default.OverallTimeForXsfIdRetrieval,
+				Settings.Default.DelayTimeForXsfIdRetrievalBetweenRetries,
+				Settings.Default.GarritecSupportServiceSourceSystemPath,
+				Settings.Default.GarritecSupportServiceSupportEntry,
+				Settings.Default.SupportPackageServiceBaseUrl));
+
+			containerBuilder.RegisterInstance<ISubmitPreparedTicketSettings>(new SubmitPreparedTicketSettings(
+				Settings.Default.GarritecSupportSystemHomepage,
+				Settings.Default.GarritecSupportSystemHomepageInChina));
 
 			// Reads the static value set by AddInfrastructureForDebugAndRelease. The result
 			// depends on whether that method ran earlier in the process.

@@ -28,6 +28,15 @@ namespace DorleVan.Application.Navigation.Common
 		}
 
 		/// <summary>
+		/// Called when the hosting window is cleaned up; drops the messenger registrations as
+		/// OnDeactivated does.
+		/// </summary>
+		public void Cleanup()
+		{
+			OnDeactivated();
+		}
+
+		/// <summary>
 		/// Deactivates the current page as well and drops the messenger registrations of both the
 		/// page and this host.
 		/// </summary>

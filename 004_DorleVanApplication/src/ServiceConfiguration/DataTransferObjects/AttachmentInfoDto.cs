@@ -3,7 +3,7 @@ using DorleVan.Domain.Contexts.TicketData.Attachments;
 namespace DorleVan.Application.ServiceConfiguration.DataTransferObjects
 {
     /// <summary>
-    /// Range, Limit and MaxFileSizeInBytes are passed on only for FileAdditionFromPattern entries.
+    /// Range, Limit and MaxFileSizeInBytes are passed on only for Pattern entries.
     /// </summary>
     public record AttachmentInfoDto(
         string Id,

@@ -8,6 +8,7 @@ using DorleVan.CrossCutting;
 using System.Reflection;
 using System.Threading.Tasks;
 using DorleVan.Infrastructure.SupportPackages.Creator;
+using SupportPackageCreationWrapper;
 using SupportPackagesShared.DataTypes;
 using SupportToolSystemWrapper.Interfaces;
 

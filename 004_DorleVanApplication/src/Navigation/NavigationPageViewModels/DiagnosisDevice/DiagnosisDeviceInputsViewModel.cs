@@ -35,7 +35,7 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.DiagnosisDevi
         /// Only this property raises change notification when it is replaced. Dispose unsubscribes
         /// from the current instance.
         /// </summary>
-        [NotNull] public ValidatableInput<int?> AnswerIndexRelease { get => _answerIndexRelease; set => Set(ref _answerIndexRelease, value); }
+        [NotNull] public ValidatableInput<int?> AnswerIndexRelease { get => _answerIndexRelease; set => SetProperty(ref _answerIndexRelease, value); }
 
         public override List<ValidatableInput> GetAllControls() => new List<ValidatableInput>
         {

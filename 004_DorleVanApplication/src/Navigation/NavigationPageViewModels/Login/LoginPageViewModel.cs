@@ -47,7 +47,7 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Login
         /// </summary>
         private void OnAuthenticated()
         {
-            _ = _uiThreadDispatcherService.InvokeAsync(() => NavigateForward(TicketModifier.NoModification));
+            _ = _uiThreadDispatcherService.InvokeAsync(() => _ = NavigateForward(TicketModifier.NoModification));
         }
 
         private async Task OnLogin()
