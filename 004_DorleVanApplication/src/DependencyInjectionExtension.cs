@@ -71,7 +71,9 @@ public static class DependencyInjectionExtension
     /// </summary>
     public static void RegisterInfrastructureLoaders(this ContainerBuilder containerBuilder)
     {
-        containerBuilder.RegisterType<InfrastructureLoaders>().SingleInstance();
+        // Activated with the container, so its sign-in listener exists before the first navigation
+        // announces a user who is already signed in.
+        containerBuilder.RegisterType<InfrastructureLoaders>().SingleInstance().AutoActivate();
         containerBuilder.RegisterType<CombinedDiagnosisDeviceLoader>().As<ICombinedDiagnosisDeviceLoader>().SingleInstance();
         containerBuilder.RegisterType<VehicleDataLoader>().As<IVehicleDataLoader>().SingleInstance();
         containerBuilder.RegisterType<WorkshopDataLoader>().As<IWorkshopDataLoader>().SingleInstance();

@@ -138,4 +138,9 @@ public class PlatformInformationService : IPlatformInformationService
 				throw new PlatformInformationServiceException("Platform API throws exception. Unable to retrieve platform information from device.", exception);
 		}
 	}
+
+	/// <summary>
+	/// The device's platform API reports no UI language of the diagnosis application.
+	/// </summary>
+	public string GetUiLanguageSync() => throw new NoDiagnosisApplicationsLanguageFoundException();
 }

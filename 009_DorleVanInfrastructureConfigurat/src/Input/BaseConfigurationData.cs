@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using DorleVan.Infrastructure.Configuration.DataTransferObjects;
 using DorleVan.Infrastructure.Configuration.Simulation;
 using DorleVan.Domain.Contexts.Configuration.Component.Clarification;
-using DorleVan.Domain.Contexts.DiagnosisDeviceInformation.Platform;
+using static DorleVan.Domain.Contexts.DiagnosisDeviceInformation.Platform;
 using DorleVan.Domain.Contexts.TicketData.Attachments;
 
 
@@ -16,7 +16,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 	/// its issue categories, clarifying questions and attachment sources, and names the device
 	/// platforms each one applies to.
 	/// </summary>
-	public class BaseConfigurationData : ConfigurationData
+	public partial class BaseConfigurationData : ConfigurationData
 	{
 
 
@@ -244,8 +244,8 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "1";
 						AttachmentInfoType type = AttachmentInfoType
-							.FileContainer;
-						// A FileContainer source is given by name, not by path. The same name,
+							.SupportPackage;
+						// A support package source is given by name, not by path. The same name,
 						// "DIAGNOSIS_OC", is used by DAS and HHTWIN.
 						string source = "DIAGNOSIS_OC";
 						TimeSpan? disableAttachmentAfter = null;
@@ -258,13 +258,13 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "2";
 						AttachmentInfoType type = AttachmentInfoType
-							.FilePath;
+							.Pattern;
 						// This is a wildcard file pattern, not a single file: it matches any
 						// screenshot whose name ends in "_DorleVanSupport_Screenshot.png" in that
 						// folder. The verbatim string keeps the backslashes literal.
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\XD_MB\*_DorleVanSupport_Screenshot.png";
 						// new TimeSpan(1, 0, 0) is 1 hour, 0 minutes and 0 seconds, so this source
-						// is disabled after one hour. The other FilePath screenshot sources in
+						// is disabled after one hour. The other pattern screenshot sources in
 						// this file use the same value.
 						TimeSpan? disableAttachmentAfter = new TimeSpan(1, 0, 0);
 						int? disableAttachmentAfterRepairOrdersCount = null;
@@ -361,7 +361,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "1";
 						AttachmentInfoType type = AttachmentInfoType
-							.FileContainer;
+							.SupportPackage;
 						// The same container name as XD, so DAS tickets collect the same file
 						// container.
 						string source = "DIAGNOSIS_OC";
@@ -373,7 +373,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "2";
 						AttachmentInfoType type = AttachmentInfoType
-							.FilePath;
+							.Pattern;
 						// The same screenshot pattern and one-hour limit as XD.
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\XD_MB\*_DorleVanSupport_Screenshot.png";
 						TimeSpan? disableAttachmentAfter = new TimeSpan(1, 0, 0);
@@ -471,7 +471,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "1";
 						AttachmentInfoType type = AttachmentInfoType
-							.FileContainer;
+							.SupportPackage;
 						string source = "DIAGNOSIS_OC";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
@@ -481,7 +481,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "2";
 						AttachmentInfoType type = AttachmentInfoType
-							.FilePath;
+							.Pattern;
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\XD_MB\*_DorleVanSupport_Screenshot.png";
 						TimeSpan? disableAttachmentAfter = new TimeSpan(1, 0, 0);
 						int? disableAttachmentAfterRepairOrdersCount = null;
@@ -649,7 +649,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "1";
 						AttachmentInfoType type = AttachmentInfoType
-							.FileContainer;
+							.SupportPackage;
 						// XUS has only a file container and no screenshot path.
 						string source = "XUS";
 						TimeSpan? disableAttachmentAfter = null;
@@ -765,7 +765,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "1";
 						AttachmentInfoType type = AttachmentInfoType
-							.FileContainer;
+							.SupportPackage;
 						string source = "CAN_TOOL";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
@@ -775,7 +775,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "2";
 						AttachmentInfoType type = AttachmentInfoType
-							.FilePath;
+							.Pattern;
 						// The CAN screenshots are searched in their own folder with the same
 						// file-name pattern as XD. They are also disabled after one hour.
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\CANTool\*_DorleVanSupport_Screenshot.png";
@@ -827,7 +827,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 							clarificationDtoFactory.Create("1", ResxHelper.AKT.AKT_.FIN_Ermittlung.FIN_Ermittlung_Ist_die_Zuendung_eingeschaltet_und_die_Batteriespannung_ausr.Key, new ClarificationYesNoTypeDto(), true),
 							clarificationDtoFactory.Create("2", ResxHelper.AKT.AKT_.FIN_Ermittlung.FIN_Ermittlung_Gehoert_das_Fahrzeug_zu_den_unterstuetzten_Baureihen_siehe_L.Key, new ClarificationYesNoTypeDto(), true),
 							clarificationDtoFactory.Create("3", ResxHelper.AKT.AKT_.FIN_Ermittlung.FIN_Ermittlung_Bei_nicht_eindeutigen_FINs_muss_das_Geraet_online_sein_Ist_e.Key, new ClarificationYesNoTypeDto(), true),
-							clarificationDtoFactory.Create("4", ResxHelper.AKT.AKT_.FIN_Ermittlung.FIN_Ermittlung_Wie_lautet_die_FIN_des_Fahrzeugs_mit_welchem_der_AKT_durchge.Key, clarificationInputTypeDtoFactory.Create(SystemProviderForAnswer.AktFinVin), true),
+							clarificationDtoFactory.Create("4", ResxHelper.AKT.AKT_.FIN_Ermittlung.FIN_Ermittlung_Wie_lautet_die_FIN_des_Fahrzeugs_mit_welchem_der_AKT_durchge.Key, clarificationInputTypeDtoFactory.Create(SystemProviderForAnswer.FIN), true),
 							clarificationDtoFactory.Create("5", ResxHelper.AKT.AKT_.FIN_Ermittlung.FIN_Ermittlung_Wird_eine_Fehlermeldung_bzw_Fehlercode_angezeigt_Falls_ja_bi.Key, clarificationInputTypeDtoFactory.Create(), false),
 							clarificationDtoFactory.Create("6", ResxHelper.AKT.AKT_.FIN_Ermittlung.FIN_Ermittlung_Bitte_beschreiben_Sie_Ihr_Problem.Key, clarificationInputTypeDtoFactory.Create(), true),
 						};
@@ -887,7 +887,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "1";
 						AttachmentInfoType type = AttachmentInfoType
-							.FileContainer;
+							.SupportPackage;
 						// AKT uses the container name "DIAGNOSIS", not the "DIAGNOSIS_OC" used by
 						// XD, DAS and HHTWIN.
 						string source = "DIAGNOSIS";
@@ -899,7 +899,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "2";
 						AttachmentInfoType type = AttachmentInfoType
-							.FilePath;
+							.Pattern;
 						// AKT looks for screenshots in the same XD_MB folder and with the same
 						// pattern as XD.
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\XD_MB\*_DorleVanSupport_Screenshot.png";
@@ -984,7 +984,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string name = ResxHelper.UC.UC_.Releaseumschaltung.Key;
 						List<ClarificationDto> clarificationDtos = new List<ClarificationDto>()
 						{
-							clarificationDtoFactory.Create("1", ResxHelper.UC.UC_.Releaseumschaltung.Releaseumschaltung_Welches_Release_ist_installiert.Key, clarificationInputTypeDtoFactory.Create(SystemProviderForAnswer.UcSwitchReleaseInstalledRelease), true),
+							clarificationDtoFactory.Create("1", ResxHelper.UC.UC_.Releaseumschaltung.Releaseumschaltung_Welches_Release_ist_installiert.Key, clarificationInputTypeDtoFactory.Create(SystemProviderForAnswer.CurrentRelease), true),
 							clarificationDtoFactory.Create("2", ResxHelper.UC.UC_.Releaseumschaltung.Releaseumschaltung_Auf_welches_Release_moechten_Sie_umschalten.Key, clarificationInputTypeDtoFactory.Create(), true),
 							clarificationDtoFactory.Create("3", ResxHelper.UC.UC_.Releaseumschaltung.Releaseumschaltung_Wird_eine_Fehlermeldung_bzw_Fehlercode_angezeigt_Falls_ja_bi.Key, clarificationInputTypeDtoFactory.Create(), false),
 							clarificationDtoFactory.Create("4", ResxHelper.UC.UC_.Releaseumschaltung.Releaseumschaltung_Bitte_beschreiben_Sie_Ihr_Problem.Key, clarificationInputTypeDtoFactory.Create(), true),
@@ -1013,7 +1013,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "1";
 						AttachmentInfoType type = AttachmentInfoType
-							.FileContainer;
+							.SupportPackage;
 						string source = "UPDATE_CENTER";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
@@ -1094,7 +1094,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "1";
 						AttachmentInfoType type = AttachmentInfoType
-							.FileContainer;
+							.SupportPackage;
 						string source = "PDF_CENTER";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
@@ -1215,7 +1215,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						// the screenshot path and "2" the container.
 						string key = "1";
 						AttachmentInfoType type = AttachmentInfoType
-							.FilePath;
+							.Pattern;
 						// *.* matches every file in the Screenshots folder, not only files with a
 						// fixed suffix.
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\PrinterDriverInstaller\Screenshots\*.*";
@@ -1227,7 +1227,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "2";
 						AttachmentInfoType type = AttachmentInfoType
-							.FileContainer;
+							.SupportPackage;
 						string source = @"PRINTER_DRIVER_INSTALLER";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
@@ -1295,7 +1295,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						List<ClarificationDto> clarificationDtos = new List<ClarificationDto>()
 						{
 							clarificationDtoFactory.Create("1", ResxHelper.CA.CA_.StartKey_einspielen.StartKey_einspielen_Wie_soll_der_StartKey_eingespielt_werden.Key, new ClarificationMultipleChoiceTypeDto(new List<string>(){ ResxHelper.CA.CA_.StartKey_einspielen.StartKey_einspielen_Wie_soll_der_StartKey_eingespielt_werden.Online,ResxHelper.CA.CA_.StartKey_einspielen.StartKey_einspielen_Wie_soll_der_StartKey_eingespielt_werden.UsbStick,ResxHelper.CA.CA_.StartKey_einspielen.StartKey_einspielen_Wie_soll_der_StartKey_eingespielt_werden.Manuell},null),true),
-							clarificationDtoFactory.Create("2", ResxHelper.CA.CA_.StartKey_einspielen.StartKey_einspielen_Bitte_geben_Sie_die_Hardware_ID_des_Systems_an.Key, clarificationInputTypeDtoFactory.Create(SystemProviderForAnswer.CaStartKeyHardwareKeyName), true),
+							clarificationDtoFactory.Create("2", ResxHelper.CA.CA_.StartKey_einspielen.StartKey_einspielen_Bitte_geben_Sie_die_Hardware_ID_des_Systems_an.Key, clarificationInputTypeDtoFactory.Create(SystemProviderForAnswer.HardwareId), true),
 							clarificationDtoFactory.Create("3", ResxHelper.CA.CA_.StartKey_einspielen.StartKey_einspielen_Wird_eine_Fehlermeldung_bzw_Fehlercode_angezeigt_Falls_ja_bi.Key, clarificationInputTypeDtoFactory.Create(), false),
 							clarificationDtoFactory.Create("4", ResxHelper.CA.CA_.StartKey_einspielen.StartKey_einspielen_Bitte_beschreiben_Sie_Ihr_Problem.Key, clarificationInputTypeDtoFactory.Create(), true),
 						};
@@ -1356,7 +1356,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "1";
 						AttachmentInfoType type = AttachmentInfoType
-							.FileContainer;
+							.SupportPackage;
 						string source = "CONFIG_ASSIST";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
@@ -1366,7 +1366,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "2";
 						AttachmentInfoType type = AttachmentInfoType
-							.FilePath;
+							.Pattern;
 						// Every file in the ConfigAssist Screenshots folder is attached, disabled
 						// after one hour.
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\ConfigAssist\Screenshots\*.*";
@@ -1483,7 +1483,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "1";
 						AttachmentInfoType type = AttachmentInfoType
-							.FileContainer;
+							.SupportPackage;
 						string source = "VCI_MANAGER";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
@@ -1603,7 +1603,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						{
 							clarificationDtoFactory.Create("1", ResxHelper.SCOPE.SCOPE_.Messung_druckenspeichernoeffnen.Messung_druckenspeichernoeffnen_Ist_ein_Ausdruck_aus_anderen_Applikationen_moeglich_Falls_ne.Key, new ClarificationYesNoTypeDto(), true),
 							clarificationDtoFactory.Create("2", ResxHelper.SCOPE.SCOPE_.Messung_druckenspeichernoeffnen.Messung_druckenspeichernoeffnen_Ist_Ausdruck_moeglich_aber_die_Druckqualitaet_schlecht.Key, new ClarificationYesNoTypeDto(), true),
-							clarificationDtoFactory.Create("3", ResxHelper.SCOPE.SCOPE_.Messung_druckenspeichernoeffnen.Messung_druckenspeichernoeffnen_Welcher_Drucker_wird_verwendet.Key, new ClarificationSystemProvidedMultipleChoiceTypeDto(SystemProviderForSystemProvidedChoices.InstalledPrinters), true),
+							clarificationDtoFactory.Create("3", ResxHelper.SCOPE.SCOPE_.Messung_druckenspeichernoeffnen.Messung_druckenspeichernoeffnen_Welcher_Drucker_wird_verwendet.Key, new ClarificationSystemProvidedMultipleChoiceTypeDto(SystemProviderForSystemProvidedChoices.PrinterList), true),
 							clarificationDtoFactory.Create("4", ResxHelper.SCOPE.SCOPE_.Messung_druckenspeichernoeffnen.Messung_druckenspeichernoeffnen_Unter_welchem_Pfad_werden_die_Messungen_gespeichert.Key, clarificationInputTypeDtoFactory.Create(), true),
 							clarificationDtoFactory.Create("5", ResxHelper.SCOPE.SCOPE_.Messung_druckenspeichernoeffnen.Messung_druckenspeichernoeffnen_Bitte_beschreiben_Sie_Ihr_Problem.Key, clarificationInputTypeDtoFactory.Create(), true),
 						};
@@ -1632,7 +1632,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "1";
 						AttachmentInfoType type = AttachmentInfoType
-							.FileContainer;
+							.SupportPackage;
 						string source = "GARRITEC_SCOPE";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
@@ -1722,7 +1722,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "1";
 						AttachmentInfoType type = AttachmentInfoType
-							.FileContainer;
+							.SupportPackage;
 						// Scope NVH names the same container as GARRITEC Scope, so both collect the
 						// same files.
 						string source = "GARRITEC_SCOPE";
@@ -1827,7 +1827,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "1";
 						AttachmentInfoType type = AttachmentInfoType
-							.FileContainer;
+							.SupportPackage;
 						string source = "WXU";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
@@ -1837,7 +1837,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 					{
 						string key = "2";
 						AttachmentInfoType type = AttachmentInfoType
-							.FilePath;
+							.Pattern;
 						// Every file in the WindowsXUpgrader Screenshots folder is attached,
 						// disabled after one hour.
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\WindowsXUpgrader\Screenshots\*.*";

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DorleVan.Domain.Contexts.Configuration;
-using DorleVan.Domain.Contexts.DiagnosisDeviceInformation.Platform;
+using static DorleVan.Domain.Contexts.DiagnosisDeviceInformation.Platform;
 using DorleVan.Domain.Contexts.TicketData.Attachments;
 using DorleVan.Infrastructure.Configuration.DataTransferObjects;
 using DorleVan.Infrastructure.Configuration.Simulation;
@@ -54,33 +54,33 @@ namespace DorleVan.Infrastructure.Configuration.Input
             // time window, count or size limit is set.
             var attachmentsInfoList = new List<AttachmentInfoDto>
             {
-                new AttachmentInfoDto("1", AttachmentInfoType.Copy,
+                new AttachmentInfoDto("1", AttachmentInfoType.Pattern,
                     @"c:\ProgramData\Fabrikam-Motors\UserData\logs\ConfigAssist\*.*", null, null, null),
-                new AttachmentInfoDto("2", AttachmentInfoType.Copy,
+                new AttachmentInfoDto("2", AttachmentInfoType.Pattern,
                     @"c:\ProgramData\Fabrikam-Motors\UserData\logs\UpdateCenter\*.*", null, null, null),
-                new AttachmentInfoDto("3", AttachmentInfoType.Copy,
+                new AttachmentInfoDto("3", AttachmentInfoType.Pattern,
                     @"c:\ProgramData\Fabrikam-Motors\UserData\logs\UpdateCenterMaintenanceService\*.*", null, null, null),
-                new AttachmentInfoDto("4", AttachmentInfoType.Copy,
+                new AttachmentInfoDto("4", AttachmentInfoType.Pattern,
                     @"c:\ProgramData\Fabrikam-Motors\UserData\logs\GarritecUpdateService\*.*", null, null, null),
-                new AttachmentInfoDto("5", AttachmentInfoType.Copy,
+                new AttachmentInfoDto("5", AttachmentInfoType.Pattern,
                     @"c:\ProgramData\Fabrikam-Motors\UserData\logs\GarritecUpdateServiceDeviceInfoService\*.*", null, null, null),
-                new AttachmentInfoDto("6", AttachmentInfoType.Copy,
+                new AttachmentInfoDto("6", AttachmentInfoType.Pattern,
                     @"c:\ProgramData\Fabrikam-Motors\UserData\logs\GarritecUpdateServiceLight\*.*", null, null, null),
-                new AttachmentInfoDto("7", AttachmentInfoType.Copy,
+                new AttachmentInfoDto("7", AttachmentInfoType.Pattern,
                     @"c:\ProgramData\Fabrikam-Motors\UserData\logs\GarritecUpdateServiceManager\*.*", null, null, null),
-                new AttachmentInfoDto("8", AttachmentInfoType.Copy,
+                new AttachmentInfoDto("8", AttachmentInfoType.Pattern,
                     @"c:\ProgramData\Fabrikam-Motors\UserData\logs\GarritecUpdateServiceRedirector\*.*", null, null, null),
-                new AttachmentInfoDto("9", AttachmentInfoType.Copy,
+                new AttachmentInfoDto("9", AttachmentInfoType.Pattern,
                     @"c:\Windows\inf\setupapi.dev.log", null, null, null),
-                new AttachmentInfoDto("21", AttachmentInfoType.Copy,
+                new AttachmentInfoDto("21", AttachmentInfoType.Pattern,
                     @"c:\ProgramData\Fabrikam-Motors\UserData\config\ConfigAssist\*.*", null, null, null),
-                new AttachmentInfoDto("22", AttachmentInfoType.Copy,
+                new AttachmentInfoDto("22", AttachmentInfoType.Pattern,
                     @"c:\ProgramData\Fabrikam-Motors\UserData\config\UpdateCenter\*.*", null, null, null),
-                new AttachmentInfoDto("23", AttachmentInfoType.Copy,
+                new AttachmentInfoDto("23", AttachmentInfoType.Pattern,
                     @"c:\ProgramData\Fabrikam-Motors\UserData\config\networkAPI\*.*", null, null, null),
-                new AttachmentInfoDto("24", AttachmentInfoType.Copy,
+                new AttachmentInfoDto("24", AttachmentInfoType.Pattern,
                     @"c:\Program Files (x86)\Fabrikam-Motors\DiagnosisPlatformApi\*.xml", null, null, null),
-                new AttachmentInfoDto("31", AttachmentInfoType.Copy,
+                new AttachmentInfoDto("31", AttachmentInfoType.Pattern,
                     @"c:\ProgramData\Fabrikam-Motors\UserData\data\GarritecUpdateServiceManager\xusm.sqlite3", null, null, null)
             };
 

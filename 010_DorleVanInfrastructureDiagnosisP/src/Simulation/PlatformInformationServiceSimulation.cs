@@ -67,4 +67,6 @@ public class PlatformInformationServiceSimulation : IPlatformInformationService
 			_ => await Task.FromResult<string>(null)
 		};
 	}
+
+	public string GetUiLanguageSync() => "EN";
 }

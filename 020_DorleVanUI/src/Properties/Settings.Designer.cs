@@ -187,7 +187,7 @@ namespace DorleVanUI.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Tools/ScreenshotEditor.exe")]
+        [global::System.Configuration.DefaultSettingValueAttribute("ScreenshotEditor.exe")]
         public string ScreenshotEditorToolPath {
             get {
                 return ((string)(this["ScreenshotEditorToolPath"]));
@@ -196,7 +196,7 @@ namespace DorleVanUI.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Tools/ScreenshotTool.exe")]
+        [global::System.Configuration.DefaultSettingValueAttribute("ScreenshotTool.exe")]
         public string ScreenshotOrVideoCreatorToolPath {
             get {
                 return ((string)(this["ScreenshotOrVideoCreatorToolPath"]));

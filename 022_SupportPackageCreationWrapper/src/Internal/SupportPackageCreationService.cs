@@ -174,6 +174,22 @@ namespace SupportPackageCreationWrapper.Internal
 
                 var serialized = JsonConvert.SerializeObject(additionalFiles.Select(af => af.FullName));
 
+                // Named memory maps exist only on Windows. Elsewhere the list goes to the tool in a
+                // temporary file whose path takes the place of the map name.
+                if (!OperatingSystem.IsWindows())
+                {
+                    var listFilePath = Path.Combine(Path.GetTempPath(), mapName + ".json");
+                    File.WriteAllText(listFilePath, serialized);
+                    try
+                    {
+                        return runCall(targetFileName, listFilePath);
+                    }
+                    finally
+                    {
+                        File.Delete(listFilePath);
+                    }
+                }
+
                 // The capacity is the string length, but BinaryWriter adds a length prefix and
                 // encodes as UTF-8, so long or non-ASCII paths can exceed it.
                 using (var mmf = MemoryMappedFile.CreateOrOpen(mapName, serialized.Length))

@@ -17,4 +17,6 @@ public interface IPlatformInformationService
     Task<string> GetSerialNumber();
 
     Task<string> GetSystemNumber();
+
+    string GetUiLanguageSync();
 }

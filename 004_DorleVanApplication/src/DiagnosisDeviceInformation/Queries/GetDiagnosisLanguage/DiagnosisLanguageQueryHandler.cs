@@ -2,24 +2,24 @@ using System.Globalization;
 using System.Threading;
 using System.Threading.Tasks;
 using MediatR;
-using DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInformation.Loaders.Interfaces;
+using DorleVan.Application.DiagnosisDeviceInformation.Interfaces;
 
 namespace DorleVan.Application.DiagnosisDeviceInformation.Queries.GetDiagnosisLanguage
 {
     public class DiagnosisLanguageQueryHandler : IRequestHandler<DiagnosisLanguageQuery, CultureInfo>
     {
-        private readonly IPlatformInformationLoader _platformInformationLoader;
+        private readonly IPlatformInformationService _platformInformationService;
 
-        public DiagnosisLanguageQueryHandler(IPlatformInformationLoader platformInformationLoader)
+        public DiagnosisLanguageQueryHandler(IPlatformInformationService platformInformationService)
         {
-            _platformInformationLoader = platformInformationLoader;
+            _platformInformationService = platformInformationService;
         }
 
-        public async Task<CultureInfo> Handle(DiagnosisLanguageQuery request, CancellationToken cancellationToken)
+        public Task<CultureInfo> Handle(DiagnosisLanguageQuery request, CancellationToken cancellationToken)
         {
-            // A null loader result passes a null name to CultureInfo, which throws; the second
-            // argument lets user overrides of the culture settings apply.
-            return new CultureInfo((await _platformInformationLoader.GetLoadedData())?.UiLanguage, true);
+            // The loaded platform information holds no UI language, so the platform service is
+            // asked; the second argument lets user overrides of the culture settings apply.
+            return Task.FromResult(new CultureInfo(_platformInformationService.GetUiLanguageSync(), true));
         }
     }
 }

@@ -16,19 +16,16 @@ namespace DorleVan.Application.Navigation.Common.PageViewModelFactories
         private readonly IAnsweredClarificationService _answeredClarificationService;
         private readonly IClarificationMapper _clarificationMapper;
         private readonly IMediator _mediator;
-        private readonly IClarificationFormTicketModifierFactory _clarificationFormTicketModifierFactory;
 
         public ClarificationFormPageViewModelFactory(IPersistenceService persistenceService,
             IAnsweredClarificationService answeredClarificationService,
             IClarificationMapper clarificationMapper,
-            IMediator mediator,
-            IClarificationFormTicketModifierFactory clarificationFormTicketModifierFactory)
+            IMediator mediator)
         {
             _persistenceService = persistenceService;
             _answeredClarificationService = answeredClarificationService;
             _clarificationMapper = clarificationMapper;
             _mediator = mediator;
-            _clarificationFormTicketModifierFactory = clarificationFormTicketModifierFactory;
         }
         /// <summary>
         /// Loads the saved ticket fresh on every call, so the form always reflects the latest
@@ -51,7 +48,7 @@ namespace DorleVan.Application.Navigation.Common.PageViewModelFactories
                         .Select(clarification => _clarificationMapper.DomainToViewModel(clarification, validationResult))
                         .ToList());
 
-            return new ClarificationFormPageViewModel(clarificationViewModels, _mediator, validationResult, _clarificationFormTicketModifierFactory);
+            return new ClarificationFormPageViewModel(clarificationViewModels, _mediator, validationResult);
         }
     }
 }

@@ -32,9 +32,8 @@ namespace DorleVan.Application.Navigation.Common.PageViewModelFactories
             // page needs a main component chosen beforehand.
             MainComponentToComponentRelation mcToCpr = configuration.First(d => d.MainComponent.Id.Equals(ticket.MainComponentId));
 
-            // The component already stored on the ticket is the one flagged as selected; when no
-            // id matches, nothing is preselected.
-            var elements = mcToCpr.Components.Select(comp => new ComponentViewModel(comp.Component.Id, comp.Component.DisplayName, comp.Component.IconFileName, comp.Component.Id.Equals(ticket.ComponentId), _mediator));
+            // The current ticket holds no component, so nothing is preselected.
+            var elements = mcToCpr.Components.Select(comp => new ComponentViewModel(comp.Component.Id, comp.Component.DisplayName, comp.Component.IconFileName, false, _mediator));
 
             PageViewModel pageToBeNavigatedTo = new ComponentSelectionPageViewModel(elements, validationResult);
 

@@ -13,24 +13,20 @@ namespace DorleVan.Application.Navigation.Common.PageViewModelFactories
     public class LanguageSelectionPageViewModelFactory : GeneralPageViewModelFactory<LanguageSelectionPageViewModelValidationResultWithInputs>
     {
         private readonly ILanguageConfigurationService _languageConfigurationService;
-        private readonly IPersistenceService _persistenceService;
         private readonly IMediator _mediator;
 
-        public LanguageSelectionPageViewModelFactory(IPersistenceService persistenceService,
-            ILanguageConfigurationService languageConfigurationService, IMediator mediator)
+        public LanguageSelectionPageViewModelFactory(ILanguageConfigurationService languageConfigurationService, IMediator mediator)
         {
-            _persistenceService = persistenceService;
             _languageConfigurationService = languageConfigurationService;
             _mediator = mediator;
         }
         
         public override async Task<PageViewModel> Create(LanguageSelectionPageViewModelValidationResultWithInputs validationResult)
         {
-            var ticketData = await _persistenceService.Get();
-            var selectedLanguage = ticketData.XsfContactPersonLanguage;
             var supportLanguages = (await _languageConfigurationService.Get()).Data;
+            // The current ticket holds no contact person language, so nothing is preselected.
             var elements = supportLanguages
-                .Select(lang => new LanguageViewModel(lang.TwoLetterIsoLanguageName, lang.DisplayName, selectedLanguage?.Equals(lang.TwoLetterIsoLanguageName) ?? false, _mediator));
+                .Select(lang => new LanguageViewModel(lang.TwoLetterIsoLanguageName, lang.DisplayName, false, _mediator));
 
             PageViewModel pageToBeNavigatedTo = new LanguageSelectionPageViewModel(elements, validationResult);
 

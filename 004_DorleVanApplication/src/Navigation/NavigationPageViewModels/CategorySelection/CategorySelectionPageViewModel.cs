@@ -4,17 +4,16 @@ using System.Threading.Tasks;
 using MediatR;
 using DorleVan.Application.Common.Commanding;
 using DorleVan.Application.Navigation.Common;
-using DorleVan.Application.Navigation.Common.TicketModification.ViewModelModifiers;
+using DorleVan.Application.Navigation.Common.TicketModification;
 using DorleVan.Application.Navigation.Common.Validation;
-using DorleVan.Application.Navigation.Common.WizardModification.Modifiers;
 using DorleVan.Application.Validation.Queries.GetValidationResult;
 using DorleVan.Domain.Contexts.TicketData;
 
 namespace DorleVan.Application.Navigation.NavigationPageViewModels.CategorySelection
 {
     /// <summary>
-    /// Category page. Selecting a category revalidates at once, and navigation passes the choice to
-    /// both the ticket and the wizard layout.
+    /// Category page. Selecting a category revalidates at once; the current ticket and wizard hold no
+    /// category, so navigation leaves both unchanged.
     /// </summary>
     public class CategorySelectionPageViewModel : PageViewModel
     {
@@ -28,7 +27,7 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.CategorySelec
         public CategorySelectionPageValidationResult ValidationResult
         {
             get => _validationResult;
-            private set => Set(ref _validationResult, value);
+            private set => SetProperty(ref _validationResult, value);
         }
 
         #endregion Properties
@@ -66,14 +65,10 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.CategorySelec
 
         private async Task CategoryViewModelOnValueSelected()
         {
-            // The first selected category wins. With none selected the id is null and a modifier
-            // is still built.
-            var selectedCategoryId = CategoriesList.FirstOrDefault(cat => cat.IsSelected)?.Id;
-            var ticketModifier = new CategorySelectionTicketModifier(selectedCategoryId);
-
-            // NoInputsViewModel is passed because only the category choice, carried by the
-            // modifier, is validated.
-            var validationResult = await _mediator.Send(new ValidationResultQuery(new Navigation.NavigationPageViewModels.Login.NoInputsViewModel(), ticketModifier));
+            // The current ticket holds no category, so the choice stays on this page: the ticket
+            // is validated as it is.
+            // NoInputsViewModel is passed because this page has no input fields.
+            var validationResult = await _mediator.Send(new ValidationResultQuery(new Navigation.NavigationPageViewModels.Login.NoInputsViewModel(), TicketModifier.NoModification));
             // A result of another type becomes null after the cast and clears the shown
             // validation.
             ValidationResult = validationResult as CategorySelectionPageValidationResult;
@@ -81,22 +76,12 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.CategorySelec
 
         private async Task OnPreviousPage()
         {
-            var selectedCategoryId = CategoriesList.FirstOrDefault(cat => cat.IsSelected)?.Id;
-            var ticketModifier = new CategorySelectionTicketModifier(selectedCategoryId);
-            // The wizard modifier lets later pages depend on the category; it is applied going
-            // back too, so the page sequence stays consistent.
-            var wizardModifier = new CategorySelectionDependentWizardModifier(selectedCategoryId);
-
-            await NavigateBackward(ticketModifier, wizardModifier);
+            await NavigateBackward(TicketModifier.NoModification);
         }
 
         private async Task OnNextPage()
         {
-            var selectedCategoryId = CategoriesList.FirstOrDefault(cat => cat.IsSelected)?.Id;
-            var ticketModifier = new CategorySelectionTicketModifier(selectedCategoryId);
-            var wizardModifier = new CategorySelectionDependentWizardModifier(selectedCategoryId);
-
-            await NavigateForward(ticketModifier, wizardModifier);
+            await NavigateForward(TicketModifier.NoModification);
         }
 
         protected override void Dispose(bool disposing)

@@ -22,9 +22,9 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
             get => _answerIndex;
             set
             {
-                // ValueUpdated is raised even when Set finds the value unchanged, so assigning the
-                // same index still triggers revalidation.
-                Set(ref _answerIndex, value);
+                // ValueUpdated is raised even when SetProperty finds the value unchanged, so
+                // assigning the same index still triggers revalidation.
+                SetProperty(ref _answerIndex, value);
                 ValueUpdated?.Invoke(this, EventArgs.Empty);
             }
         }

@@ -24,9 +24,9 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
             }
             set
             {
-                // ValueUpdated fires on every assignment, even when Set finds the value unchanged;
-                // broadcast false keeps this to PropertyChanged without a messenger broadcast.
-                Set(ref _answerText, value, broadcast: false, "AnswerText"); ValueUpdated?.Invoke(this, EventArgs.Empty);
+                // ValueUpdated fires on every assignment, even when SetProperty finds the value
+                // unchanged.
+                SetProperty(ref _answerText, value, "AnswerText"); ValueUpdated?.Invoke(this, EventArgs.Empty);
             }
         }
 

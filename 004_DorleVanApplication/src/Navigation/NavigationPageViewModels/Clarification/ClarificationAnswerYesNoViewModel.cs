@@ -50,10 +50,10 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
             set
             {
                 // Both checkbox properties are raised explicitly because they are computed from
-                // _value and Set notifies only Value.
-                Set(ref _value, value);
-                RaisePropertyChanged(nameof(IsNoChecked));
-                RaisePropertyChanged(nameof(IsYesChecked));
+                // _value and SetProperty notifies only Value.
+                SetProperty(ref _value, value);
+                OnPropertyChanged(nameof(IsNoChecked));
+                OnPropertyChanged(nameof(IsYesChecked));
                 ValueUpdated?.Invoke(this, EventArgs.Empty);
             }
         }

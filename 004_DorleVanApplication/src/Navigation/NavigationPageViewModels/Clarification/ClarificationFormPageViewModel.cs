@@ -4,22 +4,21 @@ using System.Threading.Tasks;
 using MediatR;
 using DorleVan.Application.Common.Commanding;
 using DorleVan.Application.Navigation.Common;
-using DorleVan.Application.Navigation.Common.WizardModification;
+using DorleVan.Application.Navigation.Common.TicketModification;
 using DorleVan.Application.Validation.Queries.GetValidationResult;
 using DorleVan.Domain.Contexts.TicketData.Clarification;
 
 namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
 {
     /// <summary>
-    /// Clarification page. Each answer change asks the mediator for a validation of a modifier
-    /// built from the current inputs, and the outcome is shown on the question that changed.
+    /// Clarification page. Each answer change asks the mediator for a validation, and the outcome is
+    /// shown on the question that changed.
     /// </summary>
     public class ClarificationFormPageViewModel : PageViewModel
     {
         private static readonly global::Common.Logging.ILog Logger = global::Common.Logging.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         private readonly IMediator _mediator;
-        private readonly IClarificationFormTicketModifierFactory _clarificationFormTicketModifierFactory;
 
         #region Properties
 
@@ -31,10 +30,9 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
 
         #region Constructors
 
-        public ClarificationFormPageViewModel(IEnumerable<ClarificationViewModel> clarifications, IMediator mediator, ClarificationFormPageValidationResult validationResult, IClarificationFormTicketModifierFactory clarificationFormTicketModifierFactory)
+        public ClarificationFormPageViewModel(IEnumerable<ClarificationViewModel> clarifications, IMediator mediator, ClarificationFormPageValidationResult validationResult)
         {
             _mediator = mediator;
-            _clarificationFormTicketModifierFactory = clarificationFormTicketModifierFactory;
 
             // The list is materialised once so that subscription, validation and Dispose all walk
             // the same instances.
@@ -60,9 +58,9 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
 
         private void ClarificationViewModelOnAnswerUpdated(object sender, System.EventArgs e)
         {
-            // A new modifier snapshots the current answers for each query, so validation sees the
-            // edit that raised the event.
-            var validationResultTask = _mediator.Send(new ValidationResultQuery(Inputs, _clarificationFormTicketModifierFactory.CreateModifier(Inputs.ClarificationsList)));
+            // The current ticket holds no clarification answers, so the ticket is validated as it
+            // is.
+            var validationResultTask = _mediator.Send(new ValidationResultQuery(Inputs, TicketModifier.NoModification));
             // The continuation goes through the awaiter without awaiting, so the handler stays
             // void. A faulted query throws from Result inside the callback. Results of overlapping
             // edits apply in completion order.
@@ -130,14 +128,13 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
 
         private async Task OnNextPage()
         {
-            // Forward and back both pass the current answers, so edits survive moving in either
-            // direction.
-            await NavigateForward(_clarificationFormTicketModifierFactory.CreateModifier(Inputs.ClarificationsList), WizardSettingsModifier.NoModification);
+            // The current ticket holds no clarification answers, so the answers stay on this page.
+            await NavigateForward(TicketModifier.NoModification);
         }
 
         private async Task OnPreviousPage()
         {
-            await NavigateBackward(_clarificationFormTicketModifierFactory.CreateModifier(Inputs.ClarificationsList), WizardSettingsModifier.NoModification);
+            await NavigateBackward(TicketModifier.NoModification);
         }
 
         /// <summary>

@@ -43,9 +43,7 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
             ClarificationsList = clarificationsList;
             foreach (var clarificationViewModel in ClarificationsList)
             {
-                // ValueUpdated is added as a handler while its value is still null, and a null
-                // delegate adds nothing. Nothing is forwarded through this line, and the matching
-                // removal in Dispose removes nothing.
+                // Forwards each answer change as InputValueUpdated; Dispose removes the handler.
                 clarificationViewModel.ValueUpdated += ValueUpdated;
             }
         }

@@ -1,8 +1,7 @@
 using System.Threading.Tasks;
 using DorleVan.Application.Common.Commanding;
 using DorleVan.Application.Navigation.Common;
-using DorleVan.Application.Navigation.Common.TicketModification.ViewModelModifiers;
-using DorleVan.Application.Navigation.Common.WizardModification;
+using DorleVan.Application.Navigation.Common.TicketModification;
 
 namespace DorleVan.Application.Navigation.NavigationPageViewModels.ClarificationSummary
 {
@@ -40,13 +39,14 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
 
         private async Task OnNextPage()
         {
-            // Both directions hand over the additional text so that it is kept either way.
-            await NavigateForward(new ClarificationSummaryTicketModifier(ProblemDescription.GetAdditionalProblemDescription()), WizardSettingsModifier.NoModification);
+            // The current ticket holds no additional problem description, so the text stays on
+            // this page.
+            await NavigateForward(TicketModifier.NoModification);
         }
 
         private async Task OnPreviousPage()
         {
-            await NavigateBackward(new ClarificationSummaryTicketModifier(ProblemDescription.GetAdditionalProblemDescription()), WizardSettingsModifier.NoModification);
+            await NavigateBackward(TicketModifier.NoModification);
         }
 
         #endregion

@@ -8,7 +8,6 @@ using DorleVan.Application.Common.Commanding;
 using DorleVan.Application.Navigation.Common;
 using DorleVan.Application.Navigation.Common.TicketModification.ViewModelModifiers;
 using DorleVan.Application.Navigation.Common.Validation;
-using DorleVan.Application.Navigation.Common.WizardModification;
 using DorleVan.Application.Navigation.NavigationPageViewModels.Login;
 using DorleVan.Application.Validation.Queries.GetValidationResult;
 using DorleVan.Domain.Contexts.Configuration.SoftRecoveryMode;
@@ -17,7 +16,7 @@ using DorleVan.Domain.Contexts.TicketData;
 namespace DorleVan.Application.Navigation.NavigationPageViewModels.DiagnosisDevice
 {
     /// <summary>
-    /// Wizard page for the diagnosis device. It validates live and stores the device data on
+    /// Wizard page for the diagnosis device. It validates live and stores the system number on
     /// forward or backward navigation.
     /// </summary>
     public class DiagnosisDeviceFormPageViewModel : PageViewModel
@@ -38,8 +37,9 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.DiagnosisDevi
             NextPageCommand = new AsyncCommand(OnNextPage, () => !NavigateForwardClicked);
             PreviousPageCommand = new AsyncCommand(OnPreviousPage);
 
-            // With no device, every input starts empty.
-            Inputs = new DiagnosisDeviceInputsViewModel(diagnosisDevice?.AddOns, diagnosisDevice?.SerialNumber, diagnosisDevice?.SystemNumber, diagnosisDevice?.AnswerIndexRelease);
+            // The current device data holds only the system number of these inputs; the others,
+            // like every input when there is no device, start empty.
+            Inputs = new DiagnosisDeviceInputsViewModel(null, null, diagnosisDevice?.SystemNumber, null);
             // The validation result passed in is applied before the event is wired, so this
             // initial update does not start a new validation query.
             Inputs.UpdateValidation(validationResult); // do not needed additional tooltip update (done already in the ctor)
@@ -54,9 +54,7 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.DiagnosisDevi
         /// <param name="e">Event arguments.</param>
         private void OnInputValueUpdated(object sender, EventArgs e)
         {
-            // The release is passed as an index together with the option list, so the modifier
-            // resolves the selected entry itself.
-            var validationTask = _mediator.Send(new ValidationResultQuery(Inputs, new DiagnosisDeviceFormTicketModifier(Inputs.AnswerIndexRelease.Value, ReleaseViewModelList, Inputs.SystemNumber.Value, Inputs.AddOns.Value, Inputs.SerialNumber.Value)));
+            var validationTask = _mediator.Send(new ValidationResultQuery(Inputs, new DiagnosisDeviceFormTicketModifier(Inputs.SystemNumber.Value)));
             // The continuation reads Result only after the task has completed. The sender is
             // passed on so the update can be tied to the field that changed.
             validationTask.GetAwaiter().OnCompleted(() => { Inputs.UpdateValidation(validationTask.Result, sender); });
@@ -84,12 +82,12 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.DiagnosisDevi
         private async Task OnNextPage()
         {
             // Both directions store the same data, so input is kept even when the user goes back.
-            await NavigateForward(new DiagnosisDeviceFormTicketModifier(Inputs.AnswerIndexRelease.Value, ReleaseViewModelList, Inputs.SystemNumber.Value, Inputs.AddOns.Value, Inputs.SerialNumber.Value), WizardSettingsModifier.NoModification);
+            await NavigateForward(new DiagnosisDeviceFormTicketModifier(Inputs.SystemNumber.Value));
         }
 
         private async Task OnPreviousPage()
         {
-            await NavigateBackward(new DiagnosisDeviceFormTicketModifier(Inputs.AnswerIndexRelease.Value, ReleaseViewModelList, Inputs.SystemNumber.Value, Inputs.AddOns.Value, Inputs.SerialNumber.Value), WizardSettingsModifier.NoModification);
+            await NavigateBackward(new DiagnosisDeviceFormTicketModifier(Inputs.SystemNumber.Value));
         }
     }
 }

@@ -10,7 +10,6 @@ using DorleVan.Application.Navigation.Common;
 using DorleVan.Application.Navigation.Common.TicketModification.ViewModelModifiers;
 using DorleVan.Application.Navigation.Common.ValidatableInputField;
 using DorleVan.Application.Navigation.Common.Validation;
-using DorleVan.Application.Navigation.Common.WizardModification;
 using DorleVan.Application.Navigation.NavigationPageViewModels.Login;
 using DorleVan.Application.Validation.Queries.GetValidationResult;
 using DorleVan.Domain.Contexts.TicketData;
@@ -41,29 +40,9 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Vehicle
 
             DeleteVehicleContextDataFromFieldsCommand = new RelayCommand(OnDeleteVehicleContextDataFromFields);
 
-            // Normally, VIN and FIN are the same, but the inputs allow changing one, independent of the other.
-            // In case setting up both to NULL afterwards resets both
-            var fin = vehicleContext?.Fin;
-            var vin = vehicleContext?.Vin;
-            // When FIN and VIN match ignoring case, only FIN is shown and VIN starts empty. For
-            // example, FIN "abc" and VIN "ABC" give FIN "abc" and an empty VIN.
-            if (fin != null && !string.IsNullOrEmpty(fin) && fin.Equals(vin, StringComparison.InvariantCultureIgnoreCase))
-            {
-                vin = null;
-            }
-
-            var ecuDiogenesName = vehicleContext?.EcuDiogenesName;
-            var finValue = fin;
-            var vinValue = vin;
-            var oldControlUnitNumber = vehicleContext?.OldControlUnitNumber;
-            var newControlUnitNumber = vehicleContext?.NewControlUnitNumber;
-            // Both checkboxes start unchecked when the context holds null, so "not answered" and
-            // "not changed" are told apart by the second flag.
-            var controlUnitChangedIsSelected = vehicleContext?.ControlUnitWasChanged ?? false; // null from context is legal but can be casted to false in the inputs
-            // This is true only for an explicit false in the context. A null value leaves both
-            // boxes unchecked.
-            var notControlUnitNotChangedIsSelected = vehicleContext?.ControlUnitWasChanged == false;
-            Inputs = new VehicleInputsViewModel(ecuDiogenesName: ecuDiogenesName, fin: finValue, vin: vinValue, oldControlUnitNumber: oldControlUnitNumber, newControlUnitNumber: newControlUnitNumber, controlUnitChangedIsSelected: controlUnitChangedIsSelected, controlUnitNotChangedIsSelected: notControlUnitNotChangedIsSelected, answerIndexBrand: answerIndexBrand, answerIndexProductGroup: answerIndexProductGroup);
+            // The current vehicle context holds the vehicle id, shown as FIN, and the control unit,
+            // shown as ECU name; the control unit answers start unchecked and the numbers empty.
+            Inputs = new VehicleInputsViewModel(ecuDiogenesName: vehicleContext?.ControlUnit, fin: vehicleContext?.VehicleId, vin: null, oldControlUnitNumber: null, newControlUnitNumber: null, controlUnitChangedIsSelected: false, controlUnitNotChangedIsSelected: false, answerIndexBrand: answerIndexBrand, answerIndexProductGroup: answerIndexProductGroup);
             // The validation result passed in is applied before the event is wired, so this
             // initial update does not start a new validation query.
             Inputs.UpdateValidation(validationResult); // do not needed additional tooltip update (done already in the ctor)
@@ -116,43 +95,25 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Vehicle
         private async Task OnNextPage()
         {
             var vehicleContext = GetVehicleContext();
-            await NavigateForward(new VehicleFormTicketModifier(vehicleContext), WizardSettingsModifier.NoModification);
+            await NavigateForward(new VehicleFormTicketModifier(vehicleContext));
         }
 
         private async Task OnPreviousPage()
         {
             var vehicleContext = GetVehicleContext();
-            await NavigateBackward(new VehicleFormTicketModifier(vehicleContext), WizardSettingsModifier.NoModification);
+            await NavigateBackward(new VehicleFormTicketModifier(vehicleContext));
         }
 
         /// <summary>
-        /// Builds the context from the current inputs. Brand and product group are resolved from
-        /// the selected index into the option lists.
+        /// Builds the context from the current inputs: the FIN, or the VIN when no FIN is given, and
+        /// the ECU name. The current vehicle context holds no brand, product group or control unit
+        /// answers.
         /// </summary>
         [NotNull]
         private VehicleContext GetVehicleContext()
         {
-            // If none is selected, it will be NULL, if one is selected it will be TRUE. If FALSE is explicitly checked, this is covered as well.
-            var controlUnitWasChanged = Inputs.ControlUnitChangedIsSelected.Value != true && Inputs.ControlUnitNotChangedIsSelected.Value != true
-                ? default(bool?)
-                : Inputs.ControlUnitChangedIsSelected.Value;
-
-            var brand = IdLabelTupleListHelper.GetIdLabelTupleFromIndex(BrandViewModelList, Inputs.AnswerIndexBrand.Value);
-            var productGroup = IdLabelTupleListHelper.GetIdLabelTupleFromIndex(ProductGroupViewModelList, Inputs.AnswerIndexProductGroup.Value);
-
-            // The brand id and the control device id are always passed as null from this page.
-            return new VehicleContext(brand: brand,
-                answerIndexBrand: Inputs.AnswerIndexBrand.Value,
-                brandId: null,
-                productGroup: productGroup,
-                answerIndexProductGroup: Inputs.AnswerIndexProductGroup.Value,
-                econtrolDeviceId: null,
-                ecuDiogenesName: Inputs.EcuDiogenesName,
-                fin: Inputs.Fin.Value,
-                vin: Inputs.Vin.Value,
-                controlUnitWasChanged: controlUnitWasChanged,
-                oldControlUnitNumber: Inputs.OldControlUnitNumber.Value,
-                newControlUnitNumber: Inputs.NewControlUnitNumber.Value);
+            var vehicleId = string.IsNullOrWhiteSpace(Inputs.Fin.Value) ? Inputs.Vin.Value : Inputs.Fin.Value;
+            return new VehicleContext(vehicleId: vehicleId, controlUnit: Inputs.EcuDiogenesName);
         }
     }
 }

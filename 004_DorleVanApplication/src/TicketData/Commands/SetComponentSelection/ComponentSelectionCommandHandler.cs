@@ -1,27 +1,23 @@
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using Common.Logging;
 using MediatR;
-using DorleVan.Domain.Contexts.TicketData.Setters;
 
 namespace DorleVan.Application.TicketData.Commands.SetComponentSelection
 {
     public class ComponentSelectionCommandHandler : IRequestHandler<ComponentSelectionCommand>
     {
-        private readonly ITicketSetterService _ticketSetterService;
-
-        public ComponentSelectionCommandHandler(ITicketSetterService ticketSetterService)
-        {
-            _ticketSetterService = ticketSetterService;
-        }
+        private static readonly ILog Logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         /// <summary>
-        /// Sets only the component id; the main component and category already on the ticket are
-        /// left as they are.
+        /// The current ticket holds the main component only, so the selected component is logged
+        /// and the ticket is left as it is.
         /// </summary>
-        public async Task<Unit> Handle(ComponentSelectionCommand request, CancellationToken cancellationToken)
+        public Task<Unit> Handle(ComponentSelectionCommand request, CancellationToken cancellationToken)
         {
-            await _ticketSetterService.SetComponentId(request.SelectedTool);
-            return Unit.Value;
+            Logger.Warn($"Selected component '{request.SelectedTool?.Id}' is not stored: the ticket holds no component.");
+            return Unit.Task;
         }
     }
 }

@@ -2,13 +2,12 @@ using System.Reflection;
 using Common.Logging;
 using DorleVan.Application.Navigation.NavigationPageViewModels.DiagnosisDevice;
 using DorleVan.Application.Properties;
-using DorleVan.Domain.Contexts.Configuration.Component;
 using DorleVan.Domain.Contexts.TicketData;
 
 namespace DorleVan.Application.Navigation.Common.Validation.Validators
 {
     /// <summary>
-    /// Builds the diagnosis-device input states and marks missing system number and data status.
+    /// Builds the diagnosis-device input states and marks a missing system number.
     /// </summary>
     public class DiagnosisDeviceFormPageValidator : PageViewModelValidator<DiagnosisDeviceFormPageValidationResultWithInputs>
     {
@@ -18,15 +17,10 @@ namespace DorleVan.Application.Navigation.Common.Validation.Validators
         {
         }
 
-        protected override DiagnosisDeviceFormPageValidationResultWithInputs RunValidation(ITicketData          ticket,
-                                                                                          ConfigurationEntity configuration)
+        protected override DiagnosisDeviceFormPageValidationResultWithInputs RunValidation(ITicketData ticket)
         {
-            // The input view model reads the device data before the null checks below, so a null
-            // DiagnosisDeviceData throws here and the later null branches are never reached.
-            var inputs = new DiagnosisDeviceInputsViewModel(ticket.DiagnosisDeviceData.AddOns,
-                                                            ticket.DiagnosisDeviceData.SerialNumber,
-                                                            ticket.DiagnosisDeviceData.SystemNumber,
-                                                            ticket.DiagnosisDeviceData.AnswerIndexRelease);
+            // The current device data holds only the system number of these inputs.
+            var inputs = new DiagnosisDeviceInputsViewModel(null, null, ticket.DiagnosisDeviceData?.SystemNumber, null);
 
             if (ticket.DiagnosisDeviceData == null)
             {
@@ -37,13 +31,6 @@ namespace DorleVan.Application.Navigation.Common.Validation.Validators
             {
                 inputs.SystemNumber.IsValid = false;
                 inputs.SystemNumber.ValidationMessage = Resources.ValidationErrorSystemNumberMissingLabel;
-            }
-
-            // Data status is present only when a release entry resolved to a tuple with an id.
-            if (ticket.DiagnosisDeviceData == null || ticket.DiagnosisDeviceData.DataStatus?.Id == null)
-            {
-                inputs.AnswerIndexRelease.IsValid = false;
-                inputs.AnswerIndexRelease.ValidationMessage = Resources.ValidationErrorDataStatusMissingLabel;
             }
 
             return new DiagnosisDeviceFormPageValidationResultWithInputs(inputs);
