@@ -71,9 +71,7 @@ public static class DependencyInjectionExtension
     /// </summary>
     public static void RegisterInfrastructureLoaders(this ContainerBuilder containerBuilder)
     {
-        // Activated with the container, so its sign-in listener exists before the first navigation
-        // announces a user who is already signed in.
-        containerBuilder.RegisterType<InfrastructureLoaders>().SingleInstance().AutoActivate();
+        containerBuilder.RegisterType<InfrastructureLoaders>().SingleInstance();
         containerBuilder.RegisterType<CombinedDiagnosisDeviceLoader>().As<ICombinedDiagnosisDeviceLoader>().SingleInstance();
         containerBuilder.RegisterType<VehicleDataLoader>().As<IVehicleDataLoader>().SingleInstance();
         containerBuilder.RegisterType<WorkshopDataLoader>().As<IWorkshopDataLoader>().SingleInstance();

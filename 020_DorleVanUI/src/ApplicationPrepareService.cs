@@ -66,8 +66,10 @@ namespace DorleVanUI
                 await InitializeArguments();
 
                 await _openIdConnectServiceFactory.Initialize();
-                await LoadNavigation();
+                // The device information loaders listen for the sign-in, which the first navigation
+                // announces for a user who is already signed in, so they are set up before it.
                 await LoadDeviceInformation();
+                await LoadNavigation();
             }
             catch (Exception ex)
             {
@@ -126,8 +128,7 @@ namespace DorleVanUI
 
         /// <summary>
         /// Sign-in failures surface here. Both catch blocks only record a message and swallow the
-        /// exception, so Prepare still goes on to LoadDeviceInformation and
-        /// FirstPageNavigationViewModel stays null.
+        /// exception, so Prepare still ends normally and FirstPageNavigationViewModel stays null.
         /// </summary>
         private async Task LoadNavigation()
         {

@@ -89,7 +89,7 @@ namespace DorleVanUI.IoC
 			// infrastructure registrations can then depend on IMediator and ServiceFactory.
 			AddMediator(new WrappingWriter(), containerBuilder);
 			// Every logger comes from the one process-wide factory.
-			containerBuilder.RegisterInstance(LoggerProvider.LoggerFactory).As<ILoggerFactory>();
+			containerBuilder.RegisterInstance(LoggerProvider.LoggerFactory).As<ILoggerFactory>().ExternallyOwned();
 			containerBuilder.RegisterGeneric(typeof(Logger<>)).As(typeof(ILogger<>));
 			containerBuilder.AddRegistrationsForApplicationProject();
 			containerBuilder.RegisterInfrastructureLoaders();
