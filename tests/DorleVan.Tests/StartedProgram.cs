@@ -40,10 +40,21 @@ public sealed class StartedProgram : IDisposable
         Environment.SetEnvironmentVariable("DORLEVAN_SIGNIN_USER", "mechanic01");
     }
 
-    public static async Task<StartedProgram> Start(bool signedIn = false, string country = "DE", string online = "true", string[] arguments = null)
+    public SupportServiceStandIn.StandInHost StandIn { get; private set; }
+
+    public static async Task<StartedProgram> Start(bool signedIn = false, string country = "DE", string online = "true", string[] arguments = null, bool withStandIn = false)
     {
         SetDevice(country, online);
         var program = new StartedProgram();
+        if (withStandIn)
+        {
+            // The support service, XDIAG user info and QUARAVEX stand-in, on a free local port.
+            program.StandIn = SupportServiceStandIn.StandInHost.Start("http://127.0.0.1:0");
+            foreach (var name in new[] { "GarritecSupportServiceBaseUrl", "GarritecSupportServiceBaseUrlInChina", "UserInfoServiceBaseUrl", "SupportPackageServiceBaseUrl" })
+            {
+                Settings.Default[name] = program.StandIn.Url.TrimEnd('/') + "/";
+            }
+        }
         Environment.SetEnvironmentVariable("DORLEVAN_UPLOAD_OUTBOX", program.Outbox);
         CommandLine.Arguments = arguments ?? [];
         CommandLine.ExitedWith = null;
@@ -85,9 +96,17 @@ public sealed class StartedProgram : IDisposable
         return value;
     }
 
+    public async Task<T> Next<T>(Func<Task> action) where T : PageViewModel
+    {
+        var before = Page;
+        await action();
+        return (T)await WaitFor(() => Page, page => page != before && page is T);
+    }
+
     public void Dispose()
     {
         Container?.Dispose();
+        StandIn?.Dispose();
     }
 
     private sealed class CallingThreadDispatcher : IUiThreadDispatcherService

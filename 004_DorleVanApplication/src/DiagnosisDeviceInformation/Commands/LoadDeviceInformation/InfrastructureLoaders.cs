@@ -28,7 +28,7 @@ public sealed class InfrastructureLoaders : IDisposable
         ProgramStartLoaders = new List<IDeviceInformationLoader>();
 
         // Started in this order after authentication. The platform and release information loaders
-        // are in neither list and are not started from here.
+        // are in neither list: the first read of their data starts them.
         OnAuthenticatedLoaders = new List<IDeviceInformationLoader>
             { WorkshopDataLoader, AuthenticatedUserInfoLoader, CombinedDiagnosisDeviceLoader, VehicleDataLoader, IncidentDataLoader };
 

@@ -19,7 +19,7 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
         private readonly IPlatformInformationService _platformInformationService;
 
         public PlatformInformationLoader(IPlatformInformationService platformInformationService)
-            : base(InfrastructureLoaderMode.OneTime)
+            : base(InfrastructureLoaderMode.WaitForSingleLoad)
         {
             _platformInformationService = platformInformationService;
         }

@@ -15,7 +15,7 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
         private readonly IReleaseInformationService _releaseInformationService;
 
         public ReleaseInformationLoader(IReleaseInformationService releaseInformationService)
-            : base(InfrastructureLoaderMode.OneTime)
+            : base(InfrastructureLoaderMode.WaitForSingleLoad)
         {
             _releaseInformationService = releaseInformationService;
         }
