@@ -42,7 +42,7 @@ public sealed class StartedProgram : IDisposable
 
     public SupportServiceStandIn.StandInHost StandIn { get; private set; }
 
-    public static async Task<StartedProgram> Start(bool signedIn = false, string country = "DE", string online = "true", string[] arguments = null, bool withStandIn = false)
+    public static async Task<StartedProgram> Start(bool signedIn = false, string country = "DE", string online = "true", string[] arguments = null, bool withStandIn = false, bool simulation = false)
     {
         SetDevice(country, online);
         var program = new StartedProgram();
@@ -63,7 +63,12 @@ public sealed class StartedProgram : IDisposable
             Settings.Default.RefreshTokenProd = string.Empty;
         }
 
-        var builder = new ContainerBuilderFactory().CreateContainerBuilder();
+        var factory = new ContainerBuilderFactory();
+        var builder = factory.CreateContainerBuilder();
+        if (simulation)
+        {
+            factory.AddInfrastructureForSimulation(builder);
+        }
         builder.RegisterType<CallingThreadDispatcher>().As<IUiThreadDispatcherService>();
         builder.RegisterType<CommandLine>().As<SupportToolSystemWrapper.Interfaces.IEnvironment>();
         var container = builder.Build();
