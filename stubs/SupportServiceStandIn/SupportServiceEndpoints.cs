@@ -88,10 +88,10 @@ public static class SupportServiceEndpoints
             return Results.NoContent();
         });
 
-        // For tests: the next ticket request answers this status code.
-        app.MapPost("/control/next-status", (int code) =>
+        // For tests: the next ticket request (or the next `times` ones) answers this status code.
+        app.MapPost("/control/next-status", (int code, int? times) =>
         {
-            store.ForceNextStatus(code);
+            store.ForceNextStatus(code, times ?? 1);
             return Results.NoContent();
         });
     }
@@ -128,6 +128,7 @@ public class TicketStore
     private readonly ConcurrentDictionary<string, StoredTicket> _tickets = new();
     private int _counter;
     private int _forcedStatus;
+    private int _forcedTimes;
 
     public StoredTicket Add(string sourceSystem, JsonElement body)
     {
@@ -172,14 +173,26 @@ public class TicketStore
         _tickets.Clear();
     }
 
-    public void ForceNextStatus(int code)
+    public void ForceNextStatus(int code, int times)
     {
-        Interlocked.Exchange(ref _forcedStatus, code);
+        lock (this)
+        {
+            _forcedStatus = code;
+            _forcedTimes = times;
+        }
     }
 
     public int? TakeForcedStatus()
     {
-        var code = Interlocked.Exchange(ref _forcedStatus, 0);
-        return code == 0 ? null : code;
+        lock (this)
+        {
+            if (_forcedTimes <= 0)
+            {
+                return null;
+            }
+
+            _forcedTimes--;
+            return _forcedStatus;
+        }
     }
 }

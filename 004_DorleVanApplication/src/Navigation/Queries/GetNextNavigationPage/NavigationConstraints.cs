@@ -1,6 +1,7 @@
 using DorleVan.Application.Common.Interfaces;
 using DorleVan.Application.Navigation.NavigationPageViewModels.Attachments;
 using DorleVan.Application.Navigation.NavigationPageViewModels.ComponentSelection;
+using DorleVan.Application.Navigation.NavigationPageViewModels.Login;
 using DorleVan.Application.Navigation.NavigationPageViewModels.Transfer;
 using DorleVan.Application.WizardSettings;
 
@@ -30,6 +31,9 @@ namespace DorleVan.Application.Navigation.Queries.GetNextNavigationPage
             return new List<PageChangeConstraint>
             {
                 factory.Create<TransferPageViewModel, AttachmentSelectionPageViewModel>(ticketData => !_wizardSettings.SkipAttachmentsPage, null),
+                // A main component given at start-up skips its selection page.
+                factory.Create<AttachmentSelectionPageViewModel, MainComponentSelectionPageViewModel>(ticketData => !_wizardSettings.SkipMainComponentSelection, null),
+                factory.Create<TransferPageViewModel, MainComponentSelectionPageViewModel>(ticketData => !_wizardSettings.SkipMainComponentSelection, null),
             };
         }
 
@@ -44,6 +48,8 @@ namespace DorleVan.Application.Navigation.Queries.GetNextNavigationPage
             return new List<PageChangeConstraint>
             {
                 factory.Create<MainComponentSelectionPageViewModel, AttachmentSelectionPageViewModel>(ticketData => !_wizardSettings.SkipAttachmentsPage, null),
+                factory.Create<ChangeUserAndContactPersonPageViewModel, MainComponentSelectionPageViewModel>(ticketData => !_wizardSettings.SkipMainComponentSelection, null),
+                factory.Create<ChangeUserAndContactPersonPageViewModel, AttachmentSelectionPageViewModel>(ticketData => !_wizardSettings.SkipAttachmentsPage, null),
             };
         }
     }
