@@ -1,9 +1,11 @@
 using Autofac;
 using DorleVan.Application;
+using DorleVan.Application.Attachment.Interfaces;
 using DorleVan.Application.Common.Interfaces;
 using DorleVan.Application.DiagnosisDeviceInformation.Interfaces;
 using DorleVan.Application.Navigation.Common;
 using DorleVan.Domain.Contexts.TicketData;
+using DorleVan.Infrastructure.FileSelection.Simulation;
 using DorleVanUI;
 using DorleVanUI.IoC;
 using DorleVanUI.Properties;
@@ -16,8 +18,9 @@ using Xunit;
 namespace DorleVan.Tests;
 
 /// <summary>
-/// Starts the program the way App.CreateContainer and App.OnStartup do. Only the WPF dispatcher,
-/// which cannot run here, is replaced by running the action on the calling thread. The device
+/// Starts the program the way App.CreateContainer and App.OnStartup do. Only what needs a desktop
+/// is replaced: the WPF dispatcher runs the action on the calling thread, the file dialog is the
+/// program's own simulation, and the process's command line and exit are the test's. The device
 /// stand-in is set through its environment variables.
 /// </summary>
 public sealed class StartedProgram : IDisposable
@@ -70,6 +73,8 @@ public sealed class StartedProgram : IDisposable
             factory.AddInfrastructureForSimulation(builder);
         }
         builder.RegisterType<CallingThreadDispatcher>().As<IUiThreadDispatcherService>();
+        // The WPF file dialog can't open here; the program's own simulation answers instead.
+        builder.RegisterType<FileSelectionDialogServiceSimulation>().As<IFileSelectionDialogService>();
         builder.RegisterType<CommandLine>().As<SupportToolSystemWrapper.Interfaces.IEnvironment>();
         var container = builder.Build();
         var platform = await container.Resolve<IPlatformIdService>().GetPlatform();
