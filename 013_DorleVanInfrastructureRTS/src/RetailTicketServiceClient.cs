@@ -21,7 +21,7 @@ using DorleVan.Infrastructure.RTS.DataTransferObjects.Ticket;
 using DorleVan.Infrastructure.WebserviceBase;
 using Polly;
 using SupportPackagesShared.DataTypes;
-using SystemInterface.IO;
+using SupportToolSystemWrapper.Interfaces;
 
 namespace DorleVan.Infrastructure.RTS
 {

@@ -1,7 +1,7 @@
 using System;
 using Common.Logging;
 using Newtonsoft.Json;
-using SystemInterface.IO;
+using SupportToolSystemWrapper.Interfaces;
 using System.Threading.Tasks;
 using DorleVan.Domain.Contexts.Submission;
 using DorleVan.Application.RTS.Commands.TransferTicket.StatusFileExport;

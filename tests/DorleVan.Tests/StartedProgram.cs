@@ -45,7 +45,7 @@ public sealed class StartedProgram : IDisposable
 
     public SupportServiceStandIn.StandInHost StandIn { get; private set; }
 
-    public static async Task<StartedProgram> Start(bool signedIn = false, string country = "DE", string online = "true", string[] arguments = null, bool withStandIn = false, bool simulation = false)
+    public static async Task<StartedProgram> Start(bool signedIn = false, string country = "DE", string online = "true", string[] arguments = null, bool withStandIn = false, bool simulation = false, bool softRecovery = false)
     {
         SetDevice(country, online);
         var program = new StartedProgram();
@@ -66,6 +66,7 @@ public sealed class StartedProgram : IDisposable
             Settings.Default.RefreshTokenProd = string.Empty;
         }
 
+        Settings.Default["SoftRecoveryModeActive"] = softRecovery;
         var factory = new ContainerBuilderFactory();
         var builder = factory.CreateContainerBuilder();
         if (simulation)

@@ -26,10 +26,12 @@ public class SupportPackageTests
         return transfer;
     }
 
-    [Fact]
-    public async Task TwoAttachedFilesLeaveOnePackageWithTheDeviceAndVehicleInTheOutbox()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public async Task TwoAttachedFilesLeaveOnePackageWithTheDeviceAndVehicleInTheOutbox(bool softRecovery)
     {
-        using var program = await StartedProgram.Start(withStandIn: true);
+        using var program = await StartedProgram.Start(withStandIn: true, softRecovery: softRecovery);
         var transfer = await TransferWithTwoFiles(program);
 
         Assert.Equal(SpinnerState.Success, await TransferTests.Finished(() => transfer.SupportPackageSpinnerState));

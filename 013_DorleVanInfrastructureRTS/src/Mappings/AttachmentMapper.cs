@@ -1,6 +1,6 @@
 using DorleVan.Infrastructure.RTS.DataTransferObjects.Ticket;
 using SupportPackagesShared.DataTypes;
-using SystemInterface.IO;
+using SupportToolSystemWrapper.Interfaces;
 
 namespace DorleVan.Infrastructure.RTS.Mappings
 {

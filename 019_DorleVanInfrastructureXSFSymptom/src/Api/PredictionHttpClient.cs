@@ -12,7 +12,7 @@ using DorleVan.Application.Authentication.Interfaces;
 using DorleVan.Application.Common.Exceptions;
 using DorleVan.Application.DiagnosisDeviceInformation.Interfaces;
 using DorleVan.Domain.Contexts.Prediction;
-using SystemInterface;
+using SupportToolSystemWrapper.Interfaces;
 using Polly;
 
 namespace DorleVan.Infrastructure.XSFSymptomPredictionService.Api
