@@ -1,4 +1,6 @@
 using System.Text.Json;
+using Autofac;
+using MediatR;
 using CommunityToolkit.Mvvm.Messaging;
 using DorleVan.Application.Common.Messaging;
 using DorleVan.Application.GarritecSupportService.Commands.PrepareTicket;
@@ -45,6 +47,12 @@ public class TransferTests
         var ticket = Assert.Single((await StoredTickets(program)).EnumerateArray());
         Assert.Contains("OUT-4242", ticket.GetRawText());
         Assert.False(string.IsNullOrEmpty(ticket.GetProperty("xsfId").GetString()));
+
+        // The command the page sends answers the ticket's URL from the service.
+        var result = await program.Container.Resolve<IMediator>().Send(new PrepareTicketCommand());
+        Assert.True(result.Success);
+        Assert.StartsWith(program.StandIn.Url.TrimEnd('/'), result.StateMessage);
+        Assert.Contains("ticketId=", result.StateMessage);
     }
 
     [Fact]
