@@ -2,9 +2,7 @@ using System.Reflection;
 using Autofac;
 using Common.Logging;
 using DorleVan.Application.Common.Interfaces;
-using DorleVan.Application.ServiceConfiguration;
 using DorleVan.Application.WizardSettings;
-using DorleVan.Domain.Contexts.Configuration.SoftRecoveryMode;
 using DorleVan.Domain.Contexts.DiagnosisDeviceInformation;
 using DorleVan.Infrastructure.Configuration;
 
@@ -24,9 +22,7 @@ namespace DorleVanUI.Wiring
         /// </summary>
         public void AddConfigurationEntityToConfigurationService(IContainer container, Platform platform, bool isChina)
         {
-            var configurationFactory = new ConfigurationFactory(
-                container.Resolve<IGarritecSupportServiceConfigurationReader>(),
-                container.Resolve<SoftRecoverySettings>());
+            var configurationFactory = container.Resolve<ConfigurationFactory>();
             var mainComponents = configurationFactory.GenerateMainComponentsFromServiceConfiguration(isChina);
             Logger.Info($"Service configuration read for platform '{platform?.Name}' (China: {isChina}): {mainComponents.Count} main components.");
 
