@@ -1,5 +1,4 @@
 using DorleVan.Application.Navigation.NavigationPageViewModels.Attachments;
-using DorleVan.Application.Navigation.NavigationPageViewModels.ComponentSelection;
 using Xunit;
 
 namespace DorleVan.Tests;
@@ -26,9 +25,7 @@ public class ArgumentTests
         Assert.Null(program.Preparer.ErrorMessageToDisplay);
         Assert.Null((await program.Ticket()).MainComponentId);
 
-        var contact = await WizardTests.SignIn(program);
-        contact.Inputs.WorkshopId.Value = "OUT-1";
-        await program.Next<MainComponentSelectionPageViewModel>(() => contact.NextPageCommand.ExecuteAsync());
+        await WizardTests.ToComponents(program);
     }
 
     [Fact]

@@ -1,6 +1,5 @@
 using System.Text.Json;
 using DorleVan.Application.Navigation.NavigationPageViewModels.Attachments;
-using DorleVan.Application.Navigation.NavigationPageViewModels.ComponentSelection;
 using DorleVan.Application.Navigation.NavigationPageViewModels.Transfer;
 using DorleVan.Domain.Contexts.TicketData.Attachments;
 using Xunit;
@@ -67,10 +66,7 @@ public class SupportPackageTests
     public async Task AComponentWithoutAttachmentsBuildsNoPackage()
     {
         using var program = await StartedProgram.Start(withStandIn: true);
-        var contact = await WizardTests.SignIn(program);
-        contact.Inputs.WorkshopId.Value = "OUT-1";
-        var components = await program.Next<MainComponentSelectionPageViewModel>(() => contact.NextPageCommand.ExecuteAsync());
-        var transfer = await program.Next<TransferPageViewModel>(() => components.ComponentsList.Single(c => c.DisplayName == "SCOPE").SelectMainComponentCommand.ExecuteAsync());
+        var transfer = await WizardTests.ToTransferWithoutAttachments(program);
 
         await transfer.SubmitCommand.ExecuteAsync();
 

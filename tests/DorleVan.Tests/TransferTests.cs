@@ -96,11 +96,7 @@ public class TransferTests
     public async Task QuitEndsTheProgramAndTheAutomaticLogoutFlagLogsOutAfterSubmit()
     {
         using var program = await StartedProgram.Start(withStandIn: true);
-        var contact = await WizardTests.SignIn(program);
-        contact.LogoutAutomaticallyAfterSubmit = true;
-        contact.Inputs.WorkshopId.Value = "OUT-1";
-        var components = await program.Next<DorleVan.Application.Navigation.NavigationPageViewModels.ComponentSelection.MainComponentSelectionPageViewModel>(() => contact.NextPageCommand.ExecuteAsync());
-        var transfer = await program.Next<TransferPageViewModel>(() => components.ComponentsList.Single(c => c.DisplayName == "SCOPE").SelectMainComponentCommand.ExecuteAsync());
+        var transfer = await WizardTests.ToTransferWithoutAttachments(program, logoutAfterSubmit: true);
 
         await transfer.SubmitCommand.ExecuteAsync();
         Assert.Equal(SpinnerState.Success, await Finished(() => transfer.SubmissionSpinnerState));

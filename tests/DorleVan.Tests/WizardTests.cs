@@ -25,12 +25,26 @@ public class WizardTests
         return await program.Next<ChangeUserAndContactPersonPageViewModel>(() => login.LoginCommand.ExecuteAsync());
     }
 
-    internal static async Task<AttachmentSelectionPageViewModel> ToAttachments(StartedProgram program, string outletId = "OUT-1", int component = 0)
+    internal static async Task<MainComponentSelectionPageViewModel> ToComponents(StartedProgram program, string outletId = "OUT-1", bool logoutAfterSubmit = false)
     {
         var contact = await SignIn(program);
+        contact.LogoutAutomaticallyAfterSubmit = logoutAfterSubmit;
         contact.Inputs.WorkshopId.Value = outletId;
-        var components = await program.Next<MainComponentSelectionPageViewModel>(() => contact.NextPageCommand.ExecuteAsync());
+        return await program.Next<MainComponentSelectionPageViewModel>(() => contact.NextPageCommand.ExecuteAsync());
+    }
+
+    internal static async Task<AttachmentSelectionPageViewModel> ToAttachments(StartedProgram program, string outletId = "OUT-1", int component = 0)
+    {
+        var components = await ToComponents(program, outletId);
         return await program.Next<AttachmentSelectionPageViewModel>(() => components.ComponentsList[component].SelectMainComponentCommand.ExecuteAsync());
+    }
+
+    /// <summary>SCOPE skips the attachment page and has no attachments.</summary>
+    internal static async Task<TransferPageViewModel> ToTransferWithoutAttachments(StartedProgram program, bool logoutAfterSubmit = false)
+    {
+        var components = await ToComponents(program, logoutAfterSubmit: logoutAfterSubmit);
+        var scope = components.ComponentsList.Single(c => c.DisplayName == "SCOPE");
+        return await program.Next<TransferPageViewModel>(() => scope.SelectMainComponentCommand.ExecuteAsync());
     }
 
     [Fact]
@@ -89,10 +103,6 @@ public class WizardTests
 
         program.Dispose();
         using var skipping = await StartedProgram.Start(withStandIn: true);
-        var contact = await SignIn(skipping);
-        contact.Inputs.WorkshopId.Value = "OUT-1";
-        var components = await skipping.Next<MainComponentSelectionPageViewModel>(() => contact.NextPageCommand.ExecuteAsync());
-        var scope = components.ComponentsList.Single(c => c.DisplayName == "SCOPE");
-        await skipping.Next<TransferPageViewModel>(() => scope.SelectMainComponentCommand.ExecuteAsync());
+        await ToTransferWithoutAttachments(skipping);
     }
 }
