@@ -128,18 +128,7 @@ namespace DorleVanUI.IoC
 			containerBuilder.AddInfrastructurePredictionService();
 			containerBuilder.AddInfrastructureSubmissionStatusFile();
 
-			containerBuilder.AddGarritecSupportServiceClient(new GarritecSupportServiceClientSettings(
-				Settings.Default.GarritecSupportServiceBaseUrl,
-				Settings.Default.GarritecSupportServiceBaseUrlInChina,
-				Settings.Default.OverallTimeForXsfIdRetrieval,
-				Settings.Default.DelayTimeForXsfIdRetrievalBetweenRetries,
-				Settings.Default.GarritecSupportServiceSourceSystemPath,
-				Settings.Default.GarritecSupportServiceSupportEntry,
-				Settings.Default.SupportPackageServiceBaseUrl));
-
-			containerBuilder.RegisterInstance<ISubmitPreparedTicketSettings>(new SubmitPreparedTicketSettings(
-				Settings.Default.GarritecSupportSystemHomepage,
-				Settings.Default.GarritecSupportSystemHomepageInChina));
+			AddSupportService(containerBuilder);
 
 			// These settings instances are registered after the infrastructure modules. If a
 			// module also registers one of these interfaces, the instance registered here wins.
@@ -412,18 +401,7 @@ namespace DorleVanUI.IoC
 			containerBuilder.AddInfrastructurePredictionServiceForSimulation();
 			containerBuilder.AddInfrastructureSubmissionStatusFileSimulation();
 
-			containerBuilder.AddGarritecSupportServiceClient(new GarritecSupportServiceClientSettings(
-				Settings.Default.GarritecSupportServiceBaseUrl,
-				Settings.Default.GarritecSupportServiceBaseUrlInChina,
-				Settings.Default.OverallTimeForXsfIdRetrieval,
-				Settings.Default.DelayTimeForXsfIdRetrievalBetweenRetries,
-				Settings.Default.GarritecSupportServiceSourceSystemPath,
-				Settings.Default.GarritecSupportServiceSupportEntry,
-				Settings.Default.SupportPackageServiceBaseUrl));
-
-			containerBuilder.RegisterInstance<ISubmitPreparedTicketSettings>(new SubmitPreparedTicketSettings(
-				Settings.Default.GarritecSupportSystemHomepage,
-				Settings.Default.GarritecSupportSystemHomepageInChina));
+			AddSupportService(containerBuilder);
 
 			// Reads the static value set by AddInfrastructureForDebugAndRelease. The result
 			// depends on whether that method ran earlier in the process.
@@ -526,6 +504,26 @@ namespace DorleVanUI.IoC
 
 			containerBuilder.RegisterInstance<IMonitoringDataWriterSettings>(new MonitoringDataWriterSettings(
 				Settings.Default.SensorMonitoringFilePath));
+		}
+
+		/// <summary>
+		/// The support service that takes the current wizard's tickets, the same in the live and the
+		/// simulation setup.
+		/// </summary>
+		private static void AddSupportService(ContainerBuilder containerBuilder)
+		{
+			containerBuilder.AddGarritecSupportServiceClient(new GarritecSupportServiceClientSettings(
+				Settings.Default.GarritecSupportServiceBaseUrl,
+				Settings.Default.GarritecSupportServiceBaseUrlInChina,
+				Settings.Default.OverallTimeForXsfIdRetrieval,
+				Settings.Default.DelayTimeForXsfIdRetrievalBetweenRetries,
+				Settings.Default.GarritecSupportServiceSourceSystemPath,
+				Settings.Default.GarritecSupportServiceSupportEntry,
+				Settings.Default.SupportPackageServiceBaseUrl));
+
+			containerBuilder.RegisterInstance<ISubmitPreparedTicketSettings>(new SubmitPreparedTicketSettings(
+				Settings.Default.GarritecSupportSystemHomepage,
+				Settings.Default.GarritecSupportSystemHomepageInChina));
 		}
 
 		/// <summary>
