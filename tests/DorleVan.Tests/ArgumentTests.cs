@@ -28,11 +28,13 @@ public class ArgumentTests
         await WizardTests.ToComponents(program);
     }
 
-    [Fact]
-    public async Task TheErrorCodeLandsInTheIncident()
+    [Theory]
+    [InlineData("E123")]
+    [InlineData("E=123")]
+    public async Task TheErrorCodeLandsInTheIncident(string errorCode)
     {
-        using var program = await StartedProgram.Start(arguments: ["ec=E123"]);
+        using var program = await StartedProgram.Start(arguments: ["ec=" + errorCode]);
 
-        Assert.Equal("E123", (await program.Ticket()).Incident?.ErrorCode);
+        Assert.Equal(errorCode, (await program.Ticket()).Incident?.ErrorCode);
     }
 }

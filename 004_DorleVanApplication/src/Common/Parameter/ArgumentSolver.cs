@@ -78,9 +78,9 @@ public class ArgumentSolver
             string val;
             if (arg.Contains("="))
             {
-                // The split is made at every '=', and only the first two parts are used. "k=a=b"
-                // gives the value "a", and "key=" gives an empty value.
-                string[] keyAndVal = arg.Split('=');
+                // The split is made at the first '=' only. "k=a=b"
+                // gives the value "a=b", and "key=" gives an empty value.
+                string[] keyAndVal = arg.Split(new[] { '=' }, 2);
                 key = keyAndVal[0];
                 val = keyAndVal[1];
                 // "/key=\"other value\"" gives "other value".
