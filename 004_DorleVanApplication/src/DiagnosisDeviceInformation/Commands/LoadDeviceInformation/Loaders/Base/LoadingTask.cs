@@ -98,6 +98,12 @@ public class LoadingTask<T> where T : class
                 _taskCompletionSource.SetException(task.Exception);
             }
         }
+        else if (task.IsCanceled)
+        {
+            LoadingState = DeviceInformationLoadingState.Error;
+            _logger.LogWarning("Task is 'canceled' and data cannot be used to update ticket data.");
+            _taskCompletionSource.TrySetCanceled();
+        }
         else if (task.IsCompleted
                  && !IsCanceled
                  && !_cancellationTokenSource.IsCancellationRequested)
