@@ -20,7 +20,7 @@ public class SupportPackageServiceLinkGenerator : ISupportPackageServiceLinkGene
         // A fresh GUID on each call, so no two generated links share a name.
         var linkName = Guid.NewGuid();
         // The endpoint ends in '/', so the GUID is appended to it without an extra separator.
-        var linkUrl = Path.Combine(_settings.SupportPackageServiceBaseUrl, BifDeeplinkEndpoint, linkName.ToString());
+        var linkUrl = $"{_settings.SupportPackageServiceBaseUrl.TrimEnd('/')}/{BifDeeplinkEndpoint}{linkName}";
         return new AttachmentLink(linkName, linkUrl);
     }
 }
