@@ -73,9 +73,9 @@ namespace DorleVan.Application.Navigation.Common.ValidatableInputField
 
 		public IEnumerable GetErrors(string propertyName)
 		{
-			// Always returns exactly one entry, whatever the property name or validity. It is an
-			// empty string when there is no message.
-			return new List<string> { ValidationMessage ?? string.Empty };
+			// Returns no entries when valid, otherwise exactly one entry, whatever the property
+			// name. It is an empty string when there is no message.
+			return IsValid ? new List<string>() : new List<string> { ValidationMessage ?? string.Empty };
 		}
 
 		protected override void RaiseErrorsChanged()
