@@ -39,9 +39,10 @@ namespace DorleVan.Application.Navigation.Common.Validation
 
 			// An error of this result type held in the error holder also keeps the user on the
 			// page, even when the ticket itself now passes.
-			if (_pageViewModelValidationResultErrorHolder.Pop<TValidationResult>() != null)
+			var heldError = _pageViewModelValidationResultErrorHolder.Pop<TValidationResult>();
+			if (heldError != null)
 			{
-				return await currentWizardPage.Factory.Create(validationResult);
+				return await currentWizardPage.Factory.Create(heldError);
 			}
 
 			return null;
