@@ -40,8 +40,12 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
 
         public IEnumerable GetErrors(string propertyName)
         {
-            // This always returns one entry, whatever the property name or validity, and null
-            // becomes empty text.
+            // This returns one entry only while the input is invalid and AnswerText (or the whole
+            // object) is queried, and null becomes empty text.
+            if (!IsInvalid || (!string.IsNullOrEmpty(propertyName) && propertyName != nameof(AnswerText)))
+            {
+                return new List<string>();
+            }
             return new List<string> { ValidationMessage ?? string.Empty };
         }
 
