@@ -62,10 +62,19 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
             // is.
             var validationResultTask = _mediator.Send(new ValidationResultQuery(Inputs, TicketModifier.NoModification));
             // The continuation goes through the awaiter without awaiting, so the handler stays
-            // void. A faulted query throws from Result inside the callback. Results of overlapping
-            // edits apply in completion order.
+            // void. A faulted or cancelled query is logged and leaves the shown validation as it
+            // was. Results of overlapping edits apply in completion order.
             validationResultTask.GetAwaiter()
-                .OnCompleted(() => ApplyValidationResult(validationResultTask.Result as ClarificationFormPageValidationResult, sender));
+                .OnCompleted(() =>
+                {
+                    if (validationResultTask.IsFaulted || validationResultTask.IsCanceled)
+                    {
+                        Logger.Error("Validation query did not complete.", validationResultTask.Exception);
+                        return;
+                    }
+
+                    ApplyValidationResult(validationResultTask.Result as ClarificationFormPageValidationResult, sender);
+                });
         }
 
         private void ApplyValidationResult(ClarificationFormPageValidationResult validationResult, object sender)
