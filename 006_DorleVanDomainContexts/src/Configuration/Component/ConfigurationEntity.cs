@@ -84,9 +84,9 @@ namespace DorleVan.Domain.Contexts.Configuration.Component
 
         /// <summary>
         /// Returns null when there are zero main components and also when there are several;
-        /// SingleOrDefault only throws if Data itself is null.
+        /// it only throws if Data itself is null.
         /// </summary>
-        public MainComponentId GetSingleMainComponentId() => Data.SingleOrDefault()?.MainComponent.Id;
+        public MainComponentId GetSingleMainComponentId() => Data.Count == 1 ? Data[0]?.MainComponent.Id : null;
 
         /// <summary>
         /// Checks if the selected main component has only one defined component and can therefore be skipped.
