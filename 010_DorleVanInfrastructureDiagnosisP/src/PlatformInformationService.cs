@@ -73,9 +73,9 @@ public class PlatformInformationService : IPlatformInformationService
 		var platform = Platform.OpenShell;
 		try
 		{
-			// TryFromName writes platform through out even on a miss, so this default depends on
-			// what SmartEnum writes there.
-			Platform.TryFromName(await _platformApi.GetPlatformName(), out platform);
+			// TryFromName writes its out value even on a miss, so platform is assigned only when
+			// a match is found.
+			if (Platform.TryFromName(await _platformApi.GetPlatformName(), out var found)) platform = found;
 		}
 		catch (Exception e)
 		{
