@@ -42,8 +42,8 @@ public class ScreenshotOrVideoCreatedWatcher : IScreenshotOrVideoCreatedWatcher
             Logger.LogError(ex.Message);
 
             // Prefers the folder named by the exception; falls back to the requested path when it
-            // has no directory part.
-            var folderPath = Path.GetDirectoryName(ex.FileName);
+            // names none.
+            var folderPath = string.IsNullOrEmpty(ex.FileName) ? path : ex.FileName;
 
             // Retries by recursion after creating the folder; each retry that fails the same way
             // again creates the folder and recurses again.
