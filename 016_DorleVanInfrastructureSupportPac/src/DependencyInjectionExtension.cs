@@ -63,7 +63,7 @@ public static class DependencyInjectionExtension
     }
 
     /// <summary>
-    /// With soft recovery active, no ISupportPackageUploadService is registered here at all.
+    /// The simulated ISupportPackageUploadService is registered whether or not soft recovery is active.
     /// </summary>
     public static void AddInfrastructureSupportPackagesForSimulation(this ContainerBuilder containerBuilder, SoftRecoverySettings softRecoverySettings, string dpApiBaseUrl, string dpApiKey)
     {
@@ -75,6 +75,7 @@ public static class DependencyInjectionExtension
         if (softRecoverySettings.SoftRecoveryModeActive)
         {
             containerBuilder.RegisterType<SupportPackageCreationServiceSoftRecoveryMode>().As<ISupportPackageCreationService>();
+            containerBuilder.RegisterType<SupportPackageUploadServiceSimulation>().As<ISupportPackageUploadService>();
         }
         else
         {
