@@ -48,8 +48,8 @@ public class GeneralTcpClient
             // never answer.
             writer.AutoFlush = true;
 
-            // ReadTimeout applies to synchronous reads; the awaited ReadToEndAsync below is not
-            // bounded by it.
+            // ReadTimeout applies to synchronous reads; the awaited ReadToEndAsync below is
+            // bounded separately by the same timeout.
             networkStream.ReadTimeout = _timeout;
 
             Logger.LogTrace("Send message " + _message + " over TCP connection.");
@@ -57,8 +57,14 @@ public class GeneralTcpClient
 
             Logger.LogTrace("Awaiting response...");
             // Reads to end of stream, so the server must close the connection after answering or
-            // this waits indefinitely.
-            string response = await reader.ReadToEndAsync();
+            // this times out.
+            Task<string> readTask = reader.ReadToEndAsync();
+            if (await Task.WhenAny(readTask, Task.Delay(_timeout)) != readTask)
+            {
+                client.Close();
+                throw new TimeoutException($"No complete response within {_timeout} ms.");
+            }
+            string response = await readTask;
             Logger.LogInformation("... Server response: " + response);
 
             // Contains rather than StartsWith: the prefix is accepted anywhere, and Replace
