@@ -91,7 +91,7 @@ namespace ProcessRunner
                 }
 
                 // Remaining arguments are joined by single spaces, so "x" and "y" become "x y".
-                argumentsStringBuilder.Append(args[i] + " ");
+                argumentsStringBuilder.Append(QuoteArgument(args[i]) + " ");
             }
 
             // A bare file name gives an empty folder, which leaves the current directory as the
@@ -100,6 +100,33 @@ namespace ProcessRunner
             var arguments = argumentsStringBuilder.ToString().Trim();
 
             return new ProcessInformationDto(processFilePath, workingDirectory, arguments, waitForExit);
+        }
+
+        private static string QuoteArgument(string argument)
+        {
+            if (argument.Length > 0 && argument.IndexOfAny(new[] { ' ', '\t', '\n', '\v', '"' }) < 0)
+            {
+                return argument;
+            }
+
+            var builder = new StringBuilder("\"");
+            var backslashes = 0;
+            foreach (var c in argument)
+            {
+                if (c == '\\')
+                {
+                    backslashes++;
+                    continue;
+                }
+
+                builder.Append('\\', c == '"' ? backslashes * 2 + 1 : backslashes);
+                builder.Append(c);
+                backslashes = 0;
+            }
+
+            builder.Append('\\', backslashes * 2);
+            builder.Append('"');
+            return builder.ToString();
         }
     }
 }

@@ -20,7 +20,7 @@ public class ProcessRunnerTests
     [Fact]
     public void WaitPassesTheStartedProgramsExitCodeThrough()
     {
-        Assert.Equal(7, Run("/wait", "/bin/sh", "-c", "\"exit 7\""));
+        Assert.Equal(7, Run("/wait", "/bin/sh", "-c", "exit 7"));
     }
 
     [Fact]
