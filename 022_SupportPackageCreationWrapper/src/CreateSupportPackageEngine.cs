@@ -56,10 +56,10 @@ namespace SupportPackageCreationWrapper
                 _supportPackageTargetPathService = new SupportPackageTargetPathService(
                     packageCreationServiceSettings, hardwareIdProvider, dateTimeWrap, _pathWrapper);
 
-                // The result folder path is passed here where the parameter is a fallback package
-                // id, so a call without a package id sends the folder path as the package.
+                // The first feedback package id is the fallback package id, used when a call passes no
+                // package id.
                 var commandLineArgumentsService = new CommandLineArgumentsService(
-                    appSettings.SupportPackageResultFolderPath, appSettings.SupportPackageSplitSize,
+                    appSettings.SupportPackageIdFeedback.FirstOrDefault(), appSettings.SupportPackageSplitSize,
                     appSettings.SupportPackageCreationMaxWaitTimeForServiceStartInMinutes);
                 var osHelperService = new OsHelperService(processWrap);
                 _supportPackageCreationService = new SupportPackageCreationService(
