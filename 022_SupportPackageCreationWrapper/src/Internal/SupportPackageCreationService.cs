@@ -190,9 +190,9 @@ namespace SupportPackageCreationWrapper.Internal
                     }
                 }
 
-                // The capacity is the string length, but BinaryWriter adds a length prefix and
-                // encodes as UTF-8, so long or non-ASCII paths can exceed it.
-                using (var mmf = MemoryMappedFile.CreateOrOpen(mapName, serialized.Length))
+                // The capacity covers the UTF-8 bytes plus the BinaryWriter length prefix (at most
+                // 5 bytes for a 7-bit encoded Int32).
+                using (var mmf = MemoryMappedFile.CreateOrOpen(mapName, System.Text.Encoding.UTF8.GetByteCount(serialized) + 5))
                 {
                     using (var accessor = mmf.CreateViewStream())
                     {
