@@ -21,10 +21,10 @@ namespace DorleVan.Application.Navigation.Common.ValidatableInputField
         public           T                     Value         => _value;
 
         /// <summary>
-        /// Always returns exactly one entry, an empty string when there is no message, whatever
-        /// property is asked for.
+        /// Returns no entries when valid, otherwise exactly one entry, an empty string when there is
+        /// no message, whatever property is asked for.
         /// </summary>
-        public IEnumerable GetErrors(string? propertyName) => new List<string>() {ValidationMessage ?? string.Empty};
+        public IEnumerable GetErrors(string? propertyName) => IsValid ? new List<string>() : new List<string>() {ValidationMessage ?? string.Empty};
 
         protected override void RaiseErrorsChanged()
         {
