@@ -137,11 +137,11 @@ namespace DorleVanUI
                 var page = await _mediator.Send(new FirstNavigationPageQuery());
                 FirstPageNavigationViewModel = new PageNavigationViewModel(page, _mediator);
             }
-            catch (LoginFailedException authorizationRedirectException)
+            catch (LoginFailedException loginFailedException)
             {
                 Logger.Error("RefreshTokenResult is unexpected!");
                 Logger.Info("Show message box 'RefreshTokenFailedUnknownError'.");
-                ShowErrorMessageBox(Resources.RefreshTokenFailedUnknownError + " " + Environment.NewLine + $"Case: '{authorizationRedirectException.Message}'");
+                SetErrorMessageToDisplay(Resources.RefreshTokenFailedUnknownError + " " + Environment.NewLine + $"Case: '{loginFailedException.Message}'");
             }
             catch (Exception ex)
             {
@@ -180,15 +180,15 @@ namespace DorleVanUI
                 Logger.Info("Show message box 'RefreshTokenFailedDueToConnectivityIssue'.");
                 // Every other exception is shown to the user as a connectivity problem, whatever
                 // its type.
-                ShowErrorMessageBox(Resources.RefreshTokenFailedDueToConnectivityIssue);
+                SetErrorMessageToDisplay(Resources.RefreshTokenFailedDueToConnectivityIssue);
             }
         }
 
         /// <summary>
-        /// Despite the name, nothing is shown here; MainViewModel displays the stored text once
-        /// preparation has finished.
+        /// Nothing is shown here; MainViewModel displays the stored text once preparation has
+        /// finished.
         /// </summary>
-        private void ShowErrorMessageBox(string errorMessage)
+        private void SetErrorMessageToDisplay(string errorMessage)
         {
             ErrorMessageToDisplay = errorMessage;
         }

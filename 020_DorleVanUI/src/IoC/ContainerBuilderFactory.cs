@@ -554,21 +554,21 @@ namespace DorleVanUI.IoC
 		{
 			// Registers every type in the MediatR assembly under all of its interfaces, which
 			// includes the Mediator implementation of IMediator.
-			var assembly = typeof(IMediator).GetTypeInfo().Assembly;
-
-			containerBuilder
-				.RegisterAssemblyTypes(assembly)
-				.AsImplementedInterfaces();
-
-			var mediatRAssembly = typeof(DorleVan.Application.DependencyInjectionExtension).GetTypeInfo().Assembly;
+			var mediatRAssembly = typeof(IMediator).GetTypeInfo().Assembly;
 
 			containerBuilder
 				.RegisterAssemblyTypes(mediatRAssembly)
+				.AsImplementedInterfaces();
+
+			var applicationAssembly = typeof(DorleVan.Application.DependencyInjectionExtension).GetTypeInfo().Assembly;
+
+			containerBuilder
+				.RegisterAssemblyTypes(applicationAssembly)
 				.AsClosedTypesOf(typeof(IRequestHandler<,>))
 				.AsImplementedInterfaces();
 
 			containerBuilder
-				.RegisterAssemblyTypes(mediatRAssembly)
+				.RegisterAssemblyTypes(applicationAssembly)
 				.AsClosedTypesOf(typeof(INotificationHandler<>))
 				.AsImplementedInterfaces();
 
