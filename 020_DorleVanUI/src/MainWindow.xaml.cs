@@ -41,7 +41,7 @@ namespace DorleVanUI
             WeakReferenceMessenger.Default.Register<SignInExceptionMessage>(this, (r, m) => OnSignInExceptionMessageReceived(m));
             WeakReferenceMessenger.Default.Register<OnAuthenticatedMessage>(this, (r, m) => OnAuthenticatedMessageReceived(m));
             WeakReferenceMessenger.Default.Register<OnTransferErrorMessage>(this, (r, m) => OnTransferErrorMessageReceived(m));
-            WeakReferenceMessenger.Default.Register<TicketSubmissionProcessFinishedMessage>(this, (r, m) => OnTransferTicketCommandSuccessfulMessageReceived(m));
+            WeakReferenceMessenger.Default.Register<TicketSubmissionProcessFinishedMessage>(this, (r, m) => OnTicketSubmissionProcessFinishedMessageReceived(m));
             WeakReferenceMessenger.Default.Register<ExportTicketForEmailCommandSuccessfulMessage>(this, (r, m) => OnExportTicketForEmailCommandSuccessfulMessageReceived(m));
             WeakReferenceMessenger.Default.Register<RetrievedXsfTicketInformationMessage>(this, (r, m) => OnRetrievedXsfTicketInformationMessageReceived(m));
         }
@@ -78,7 +78,7 @@ namespace DorleVanUI
             }));
         }
 
-        private void OnTransferTicketCommandSuccessfulMessageReceived(TicketSubmissionProcessFinishedMessage obj)
+        private void OnTicketSubmissionProcessFinishedMessageReceived(TicketSubmissionProcessFinishedMessage obj)
         {
             // When a status file with the XSF id is requested, the warning stays on until
             // RetrievedXsfTicketInformationMessage arrives.

@@ -45,7 +45,7 @@ namespace SupportPackageCreationWrapper
                 var processWrap = new ProcessWrap();
 
                 var appSettingsReader = new ApplicationSettingsReader();
-                var appSettings = appSettingsReader.GetAllSApplicationSettingsFromConfigFile(
+                var appSettings = appSettingsReader.GetAllApplicationSettingsFromConfigFile(
                     "SupportPackageCreationWrapper.dll.config");
                 var packageCreationServiceSettings = new SupportPackageCreationServiceSettings(
                     appSettings.SupportPackageCreatorToolPath,

@@ -61,13 +61,12 @@ public class SupportPackageCreationService : ISupportPackageCreationService
         // was built.
         var additionalFiles = CreateListWithExistingFiles(attachmentContent.GetAdditionalFilePaths(_attachmentAdditionToPathsConverter));
 
-        var createSupportPackages = await _createSupportPackageEngine.CreateSupportPackage(supportPackageId: supportPackageId,
+        var supportPackages = await _createSupportPackageEngine.CreateSupportPackage(supportPackageId: supportPackageId,
             vehicleId: attachmentContent.VehicleId, additionalFiles: additionalFiles,
             maxZipSizeInMb: 0, maxNumberOfZips: default, outputDirectory: supportPackageFilePath);
 
         // First() throws if the engine returns no package; any further packages are ignored.
-        var supportPackageFiles = createSupportPackages.First();
-        return supportPackageFiles;
+        return supportPackages.First();
     }
 
     /// <summary>

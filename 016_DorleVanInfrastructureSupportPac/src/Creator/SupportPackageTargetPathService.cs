@@ -24,11 +24,11 @@ public class SupportPackageTargetPathService : ISupportPackageTargetPathService
     {
         // A null hardware id becomes "Unknown"; an empty string is kept and gives "S__...".
         hardwareId ??= BifFallbackHardwareId;
-        var unzippedFolder = _supportPackageCreationServiceSettings.ResultFolderPath;
+        var resultFolderPath = _supportPackageCreationServiceSettings.ResultFolderPath;
         // Example: hardware id "A1" at 2024-03-05 14:07:09 gives "S_A1_20240305_140709.zip". Two
         // calls in the same second give the same name.
         var archiveFilename = $"S_{hardwareId}_{_dateTimeInstance.Now.ToString("yyyyMMdd_HHmmss")}.zip";
 
-        return _pathInstance.Combine(unzippedFolder, archiveFilename);
+        return _pathInstance.Combine(resultFolderPath, archiveFilename);
     }
 }

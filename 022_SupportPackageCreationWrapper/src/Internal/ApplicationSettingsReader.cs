@@ -11,7 +11,7 @@ namespace SupportPackageCreationWrapper.Internal
     {
         private static readonly ILog Logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
-        internal ApplicationSettings GetAllSApplicationSettingsFromConfigFile(string configFilePath)
+        internal ApplicationSettings GetAllApplicationSettingsFromConfigFile(string configFilePath)
         {
             try
             {
@@ -21,7 +21,7 @@ namespace SupportPackageCreationWrapper.Internal
 
                 // A missing key makes ToString throw on null here, which is not caught by this
                 // method.
-                var supportPackageIdFeedbackString = reader.GetValueFromKey("SupportPackageIdFeedback").ToString()
+                var supportPackageIdFeedbackIds = reader.GetValueFromKey("SupportPackageIdFeedback").ToString()
                     .Split(',');
 
                 return new ApplicationSettings(
@@ -30,7 +30,7 @@ namespace SupportPackageCreationWrapper.Internal
                     reader.GetValueFromKey("SupportPackageSplitSize").ToString(),
                     reader.GetValueFromKey("SupportPackageCreationMaxWaitTimeForServiceStartInMinutes")
                         .ToString(),
-                    supportPackageIdFeedbackString.ToList());
+                    supportPackageIdFeedbackIds.ToList());
             }
             catch (FileNotFoundException fnfex)
             {
