@@ -47,7 +47,7 @@ public class ScreenshotOrVideoCreatedWatcher : IScreenshotOrVideoCreatedWatcher
 
             // Retries by recursion after creating the folder; each retry that fails the same way
             // again creates the folder and recurses again.
-            if (CreateWatchFolder(folderPath ?? path))
+            if (CreateWatchFolder(folderPath))
             {
                 // try again
                 return CreateFileSystemWatcher(path, filter, includeSubdirectories);
@@ -64,9 +64,7 @@ public class ScreenshotOrVideoCreatedWatcher : IScreenshotOrVideoCreatedWatcher
 
             // An ArgumentException here is taken to mean the watched path does not exist yet, so
             // that path itself is created.
-            var folderPath = path;
-            
-            if (CreateWatchFolder(folderPath))
+            if (CreateWatchFolder(path))
             {
                 // try again
                 return CreateFileSystemWatcher(path, filter, includeSubdirectories);

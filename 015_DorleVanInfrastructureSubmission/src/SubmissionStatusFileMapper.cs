@@ -12,7 +12,7 @@ namespace DorleVan.Infrastructure.SubmissionStatusFile
         /// </summary>
         public StatusFileDto FromDomain(DorleVan.Domain.Contexts.Submission.SubmissionStatusFile submissionStatusFile)
         {
-            var dto = new StatusFileDto
+            return new StatusFileDto
             {
                 RtsTicketId = submissionStatusFile.RTSSubmitId.RTSId,
                 XsfTicketId = submissionStatusFile.XsfId?.Id ?? string.Empty,
@@ -22,7 +22,6 @@ namespace DorleVan.Infrastructure.SubmissionStatusFile
                 Diogenes = submissionStatusFile.Diogenes ?? string.Empty,
                 CreatedDateTime = submissionStatusFile.CreatedDateTime
             };
-            return dto;
         }
     }
 }

@@ -156,8 +156,7 @@ namespace DorleVanUI
                 if (Container != null)
                 {
                     var applicationLanguage = Container.Resolve<IPlatformInformationService>().GetUiLanguageSync();
-                    var culture = new CultureInfo(applicationLanguage);
-                    return culture;
+                    return new CultureInfo(applicationLanguage);
                 } 
             }
             catch (NoDiagnosisApplicationsLanguageFoundException)

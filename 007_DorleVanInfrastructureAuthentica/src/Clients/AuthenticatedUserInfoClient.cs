@@ -41,7 +41,7 @@ namespace DorleVan.Infrastructure.Authentication.Clients
                 case HttpStatusCode.OK:
                     var userInfo = await _openIdConnectService.ParseUserInfoResponse(response);
                     // Only the user id is taken; user details are left null.
-                    return new AuthenticatedUser(userInfo.UserId, (UserDetail)null);
+                    return new AuthenticatedUser(userInfo.UserId, null);
                 default:
                     // Any non-OK response, including a second 401 after refresh, ends here.
                     throw new GetAuthenticatedUserException();
@@ -54,7 +54,7 @@ namespace DorleVan.Infrastructure.Authentication.Clients
         /// </summary>
         private async Task<HttpResponseMessage> SendAsyncWithRetryHandling(Func<Task<HttpResponseMessage>> call, List<HttpStatusCode> httpRetryCodes)
         {
-            var httpResponse = await Policy
+            return await Policy
                 .HandleResult<HttpResponseMessage>(httpResult => httpRetryCodes.Contains(httpResult.StatusCode))
                 .RetryAsync(1, async (result, retryCount, context) =>
                 {
@@ -62,8 +62,6 @@ namespace DorleVan.Infrastructure.Authentication.Clients
                     if (refreshTokenResult != RefreshTokenResult.Success)
                         throw new TokenRefreshException(refreshTokenResult);
                 }).ExecuteAsync(async () => await call());
-
-            return httpResponse;
         }
     }
 }

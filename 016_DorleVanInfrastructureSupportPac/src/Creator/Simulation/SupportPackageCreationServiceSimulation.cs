@@ -46,7 +46,7 @@ public class SupportPackageCreationServiceSimulation : ISupportPackageCreationSe
         _logger.LogTrace("Will not run support package creation in Simulation Mode! This is about simulating success or failure only.");
 
         // Every call overwrites the same file, because the name has no timestamp.
-        return await Task.FromResult(await CreateExampleResultFile());
+        return await CreateExampleResultFile();
     }
 
     /// <summary>

@@ -18,6 +18,6 @@ public class SupportPackageUploadServiceSimulation : ISupportPackageUploadServic
     {
         _logger.LogTrace("Using Simulator for SupportPackageUploadService - this will only simulate success or failure, but not upload any files!");
         await Task.Delay(SimulationSettings.GeneralDelay);
-        return await Task.FromResult(new UploadAttachmentInfo(supportPackageFile, true));
+        return new UploadAttachmentInfo(supportPackageFile, true);
     }
 }
