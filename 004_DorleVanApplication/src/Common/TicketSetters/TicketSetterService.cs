@@ -55,11 +55,8 @@ namespace DorleVan.Application.Common.TicketSetters
         {
             using (await _synchronizationAwaiter.AwaitSemaphore())
             {
-                // The loaded ticket data must also implement ITicketDataSetters, or the cast on
-                // the next line throws InvalidCastException before anything is stored. The same
-                // holds for the setters below.
                 var result = await _persistenceService.Get();
-                ((ITicketDataSetters)result).GetAttachmentLinkSetter().SetAttachmentLink(attachmentLink);
+                result.GetAttachmentLinkSetter().SetAttachmentLink(attachmentLink);
                 await Set(result);
             }
         }
@@ -69,7 +66,7 @@ namespace DorleVan.Application.Common.TicketSetters
             using (await _synchronizationAwaiter.AwaitSemaphore())
             {
                 var result = await _persistenceService.Get();
-                ((ITicketDataSetters)result).GetAuthenticatedUserSetter().SetAuthenticatedUser(authenticatedUser);
+                result.GetAuthenticatedUserSetter().SetAuthenticatedUser(authenticatedUser);
                 await Set(result);
             }
         }
@@ -79,7 +76,7 @@ namespace DorleVan.Application.Common.TicketSetters
             using (await _synchronizationAwaiter.AwaitSemaphore())
             {
                 var result = await _persistenceService.Get();
-                ((ITicketDataSetters)result).GetDiagnosisDeviceSetter().SetDiagnosisDevice(diagnosisDevice);
+                result.GetDiagnosisDeviceSetter().SetDiagnosisDevice(diagnosisDevice);
                 await Set(result);
             }
         }
@@ -89,7 +86,7 @@ namespace DorleVan.Application.Common.TicketSetters
             using (await _synchronizationAwaiter.AwaitSemaphore())
             {
                 var result = await _persistenceService.Get();
-                ((ITicketDataSetters)result).GetIncidentSetter().SetIncident(incident);
+                result.GetIncidentSetter().SetIncident(incident);
                 await Set(result);
             }
         }
@@ -99,7 +96,7 @@ namespace DorleVan.Application.Common.TicketSetters
             using (await _synchronizationAwaiter.AwaitSemaphore())
             {
                 var result = await _persistenceService.Get();
-                var mainComponentIdSetter = ((ITicketDataSetters)result).GetMainComponentIdSetter();
+                var mainComponentIdSetter = result.GetMainComponentIdSetter();
                 // The stored ticket and the skip-attachments setting change only when
                 // SetMainComponentId returns true. A false return leaves both as they were.
                 if (mainComponentIdSetter.SetMainComponentId(mainComponent.Id))
@@ -117,7 +114,7 @@ namespace DorleVan.Application.Common.TicketSetters
             using (await _synchronizationAwaiter.AwaitSemaphore())
             {
                 var result = await _persistenceService.Get();
-                ((ITicketDataSetters)result).GetSourceApplicationSetter().SetSourceApplication(sourceApplication);
+                result.GetSourceApplicationSetter().SetSourceApplication(sourceApplication);
                 await Set(result);
             }
         }
@@ -127,7 +124,7 @@ namespace DorleVan.Application.Common.TicketSetters
             using (await _synchronizationAwaiter.AwaitSemaphore())
             {
                 var result = await _persistenceService.Get();
-                ((ITicketDataSetters)result).GetVehicleContextSetter().SetVehicleContext(vehicleContext);
+                result.GetVehicleContextSetter().SetVehicleContext(vehicleContext);
                 await Set(result);
             }
         }
@@ -137,7 +134,7 @@ namespace DorleVan.Application.Common.TicketSetters
             using (await _synchronizationAwaiter.AwaitSemaphore())
             {
                 var result = await _persistenceService.Get();
-                ((ITicketDataSetters)result).GetWorkshopSetter().SetWorkshop(workshop);
+                result.GetWorkshopSetter().SetWorkshop(workshop);
                 await Set(result);
             }
         }

@@ -14,8 +14,8 @@ namespace DorleVan.Application.RTS.Attachments
         /// </summary>
         public string AloaLink { get; }
 
-        public UploadAttachmentAloa(string aloaLink, List<SupportPackageFile> supportPackageFilenames) 
-            : base(supportPackageFilenames)
+        public UploadAttachmentAloa(string aloaLink, List<SupportPackageFile> supportPackageFiles) 
+            : base(supportPackageFiles)
         {
             AloaLink = aloaLink;
         }

@@ -23,8 +23,8 @@ public class SystemProvidedDataProvider : ISystemProvidedDataProvider
         // Missing vehicle data or id becomes an empty string, so SystemProvidedValues never gets
         // null. The same applies to the hardware id.
         string fin = vehicleContext?.VehicleId ?? string.Empty;
-        var combinedDeviceDataExchangeOpen = await _infrastructureLoaders.CombinedDiagnosisDeviceLoader.GetLoadedData();
-        string hardwareGuid = combinedDeviceDataExchangeOpen?.HardwareId ?? string.Empty;
-        return new SystemProvidedValues(fin, hardwareGuid);
+        var diagnosisDevice = await _infrastructureLoaders.CombinedDiagnosisDeviceLoader.GetLoadedData();
+        string hardwareId = diagnosisDevice?.HardwareId ?? string.Empty;
+        return new SystemProvidedValues(fin, hardwareId);
     }
 }

@@ -173,18 +173,16 @@ namespace DorleVan.Application.RTS.Commands.ExportTicket
         /// </summary>
         private string GetFileName()
         {
-            // The value is in ticks (100 ns units), not milliseconds, whatever the variable name
-            // says.
-            var millis = _iDateTime.UtcNow.DateTimeInstance.Ticks;
+            var ticks = _iDateTime.UtcNow.DateTimeInstance.Ticks;
             if (_mailSettings.FileNameSuggestion.Contains(".")) //If it is, for example, "test.txt" -> "test12345.txt"
             {
                 // Replace acts on every dot. "a.b.txt" would become "a{ticks}.b{ticks}.txt".
-                return _mailSettings.FileNameSuggestion.Replace(@".", $@"{millis}.");
+                return _mailSettings.FileNameSuggestion.Replace(@".", $@"{ticks}.");
 
             }
             else
             {
-                return _mailSettings.FileNameSuggestion + millis.ToString() + ".txt";
+                return _mailSettings.FileNameSuggestion + ticks.ToString() + ".txt";
             }
         }
     }

@@ -27,7 +27,7 @@ namespace DorleVan.Application.RTS.Commands.TransferTicket
 
             // FirstOrDefault makes configuration order decide: the first matching answer set wins
             // over later ones.
-            var fittingQualifiedAnswerSetAsList =
+            var fittingQualifiedAnswerSet =
                 ticket.GetSelectedCategory(_configurationService.Get()).Category.ClarificationPrediction?
                     .QuestionAnswerPredictions
                     .FirstOrDefault(qaPrediction =>
@@ -68,8 +68,6 @@ namespace DorleVan.Application.RTS.Commands.TransferTicket
                             // and with it the whole set.
                             return false;
                         }));
-
-            var fittingQualifiedAnswerSet = fittingQualifiedAnswerSetAsList;
 
             if (fittingQualifiedAnswerSet != null)
             {

@@ -94,7 +94,7 @@ namespace DorleVan.Application.RTS.Commands.TransferTicket
                             ticket.VehicleData?.EcuDiogenesName,
                             _iDateTime.UtcNow.DateTimeInstance);
 
-                        await _submissionStatusFileService.CreateStatesFile(submissionStatusFile);
+                        await _submissionStatusFileService.CreateStatusFile(submissionStatusFile);
                     }
                     catch (Exception ex)
                     {

@@ -4,16 +4,15 @@ using DorleVan.Domain.Contexts.TicketData;
 namespace DorleVan.Application.TicketData.Commands.SetComponentSelection
 {
     /// <summary>
-    /// Carries the component the user picked; the property name SelectedTool differs from the
-    /// constructor argument.
+    /// Carries the component the user picked.
     /// </summary>
     public class ComponentSelectionCommand : IRequest
     {
         public ComponentSelectionCommand(ComponentId selectedComponent)
         {
-            SelectedTool = selectedComponent;
+            SelectedComponent = selectedComponent;
         }
 
-        public ComponentId SelectedTool { get; }
+        public ComponentId SelectedComponent { get; }
     }
 }

@@ -16,7 +16,7 @@ namespace DorleVan.Application.TicketData.Commands.SetComponentSelection
         /// </summary>
         public Task<Unit> Handle(ComponentSelectionCommand request, CancellationToken cancellationToken)
         {
-            Logger.Warn($"Selected component '{request.SelectedTool?.Id}' is not stored: the ticket holds no component.");
+            Logger.Warn($"Selected component '{request.SelectedComponent?.Id}' is not stored: the ticket holds no component.");
             return Unit.Task;
         }
     }

@@ -33,7 +33,7 @@ public class AuthenticatedUserInfoLoader : InfrastructureDataItemLoader<UserDeta
 
     protected override bool ShouldThrowOnLoadingError => false;
 
-    protected override bool DataLoadingSuccessFul(UserDetail loadedData)
+    protected override bool DataLoadingSuccessful(UserDetail loadedData)
     {
         // Null data or a blank last name counts as a failed load.
         return loadedData != null && !string.IsNullOrWhiteSpace(loadedData.Lastname);

@@ -34,7 +34,7 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
         /// </summary>
         protected override bool ShouldThrowOnLoadingError => true;
 
-        protected override bool DataLoadingSuccessFul(DiagnosisDevice loadedData)
+        protected override bool DataLoadingSuccessful(DiagnosisDevice loadedData)
         {
             // A blank or whitespace-only system number counts as a failed load, and because this
             // loader throws on errors, such data stops the load.

@@ -38,7 +38,7 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
         /// </summary>
         protected override bool ShouldThrowOnLoadingError => false;
 
-        protected override bool DataLoadingSuccessFul(Incident loadedData)
+        protected override bool DataLoadingSuccessful(Incident loadedData)
         {
             return loadedData != null;
         }

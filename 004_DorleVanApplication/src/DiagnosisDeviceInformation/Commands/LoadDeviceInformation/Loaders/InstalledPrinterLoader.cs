@@ -30,7 +30,7 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
         /// <summary>
         /// An empty printer list counts as a failed load, just as a null result does.
         /// </summary>
-        protected override bool DataLoadingSuccessFul(InstalledPrinters loadedData)
+        protected override bool DataLoadingSuccessful(InstalledPrinters loadedData)
         {
             if (loadedData == null) return false;
 

@@ -30,7 +30,7 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
         /// </summary>
         protected override bool ShouldThrowOnLoadingError => true;
 
-        protected override bool DataLoadingSuccessFul(global::DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInformation.Loaders.Data.PlatformInformation loadedData)
+        protected override bool DataLoadingSuccessful(global::DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInformation.Loaders.Data.PlatformInformation loadedData)
         {
             // Only the hardware id and platform are required here; the system number is checked by
             // the diagnosis device loader, and the serial number is not checked.

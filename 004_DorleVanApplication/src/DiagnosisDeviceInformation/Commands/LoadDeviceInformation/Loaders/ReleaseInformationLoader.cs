@@ -29,7 +29,7 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
         /// Release information without an application id is treated the same as no release
         /// information at all.
         /// </summary>
-        protected override bool DataLoadingSuccessFul(ReleaseInformation loadedData)
+        protected override bool DataLoadingSuccessful(ReleaseInformation loadedData)
         {
             if (loadedData == null)
             {

@@ -34,7 +34,7 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
         /// <summary>
         /// Any non-null result counts as success, even if it holds no topics.
         /// </summary>
-        protected override bool DataLoadingSuccessFul(RtsServiceResult loadedData)
+        protected override bool DataLoadingSuccessful(RtsServiceResult loadedData)
         {
             return loadedData != null;
         }

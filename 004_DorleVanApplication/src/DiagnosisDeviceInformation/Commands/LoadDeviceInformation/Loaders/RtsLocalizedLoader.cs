@@ -24,7 +24,7 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
             _persistenceService = persistenceService;
         }
 
-        protected override bool DataLoadingSuccessFul(RtsServiceResult loadedData)
+        protected override bool DataLoadingSuccessful(RtsServiceResult loadedData)
         {
             return loadedData != null;
         }

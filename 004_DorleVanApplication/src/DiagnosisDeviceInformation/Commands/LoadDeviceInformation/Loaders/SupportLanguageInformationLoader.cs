@@ -33,7 +33,7 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
         /// A language object with a null or empty ISO name is treated as a failed load, so that
         /// value is not counted as a successful result.
         /// </summary>
-        protected override bool DataLoadingSuccessFul(TwoLetterIsoLanguageName loadedData)
+        protected override bool DataLoadingSuccessful(TwoLetterIsoLanguageName loadedData)
         {
             return loadedData != null && !string.IsNullOrEmpty(loadedData.IsoName);
         }

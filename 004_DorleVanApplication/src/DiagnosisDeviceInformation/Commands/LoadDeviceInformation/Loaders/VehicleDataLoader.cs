@@ -32,7 +32,7 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
         /// </summary>
         protected override bool ShouldThrowOnLoadingError => false;
 
-        protected override bool DataLoadingSuccessFul(VehicleContext loadedData)
+        protected override bool DataLoadingSuccessful(VehicleContext loadedData)
         {
             return loadedData != null;
         }

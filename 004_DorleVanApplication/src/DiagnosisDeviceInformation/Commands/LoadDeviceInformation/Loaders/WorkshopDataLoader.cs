@@ -47,7 +47,7 @@ public class WorkshopDataLoader : InfrastructureDataItemLoader<Workshop>, IWorks
     /// </summary>
     protected override bool ShouldThrowOnLoadingError => false;
 
-    protected override bool DataLoadingSuccessFul(Workshop loadedData)
+    protected override bool DataLoadingSuccessful(Workshop loadedData)
     {
         // A load counts as successful only when a workshop with a non-blank OutletId came back.
         return loadedData != null && !string.IsNullOrWhiteSpace(loadedData.OutletId);

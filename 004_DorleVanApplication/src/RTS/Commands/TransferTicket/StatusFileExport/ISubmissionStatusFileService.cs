@@ -8,6 +8,6 @@ namespace DorleVan.Application.RTS.Commands.TransferTicket.StatusFileExport
         /// <summary>
         /// Creates the status file for a submission.
         /// </summary>
-        Task CreateStatesFile(SubmissionStatusFile submissionStatusFile);
+        Task CreateStatusFile(SubmissionStatusFile submissionStatusFile);
     }
 }

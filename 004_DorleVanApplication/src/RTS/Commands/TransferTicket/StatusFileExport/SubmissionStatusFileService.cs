@@ -19,7 +19,7 @@ namespace DorleVan.Application.RTS.Commands.TransferTicket.StatusFileExport
             _submissionStatusFileNamePlaceholderService = submissionStatusFileNamePlaceholderService;
         }
 
-        public async Task CreateStatesFile(SubmissionStatusFile submissionStatusFile)
+        public async Task CreateStatusFile(SubmissionStatusFile submissionStatusFile)
         {
             var filename = _submissionStatusFileNamePlaceholderService.FillPlaceholders(submissionStatusFile);
             await _statusFileWriter.WriteStatusFile(submissionStatusFile, filename);

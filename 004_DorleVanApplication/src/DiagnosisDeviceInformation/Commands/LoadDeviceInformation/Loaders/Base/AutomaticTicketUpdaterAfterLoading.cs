@@ -8,18 +8,18 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
 /// </summary>
 public class AutomaticTicketUpdaterAfterLoading<T> : IAutomaticTicketUpdaterAfterLoading<T>
 {
-    private readonly ITicketSetterService _ticketSetterServiceService;
+    private readonly ITicketSetterService _ticketSetterService;
     private readonly Func<ITicketSetterService, T, Task> _updateAction;
 
-    public AutomaticTicketUpdaterAfterLoading(ITicketSetterService ticketSetterServiceService,
+    public AutomaticTicketUpdaterAfterLoading(ITicketSetterService ticketSetterService,
         Func<ITicketSetterService, T, Task> updateAction)
     {
-        _ticketSetterServiceService = ticketSetterServiceService;
+        _ticketSetterService = ticketSetterService;
         _updateAction = updateAction;
     }
 
     public async Task UpdateTicket(T loadedData)
     {
-        await _updateAction(_ticketSetterServiceService, loadedData);
+        await _updateAction(_ticketSetterService, loadedData);
     }
 }

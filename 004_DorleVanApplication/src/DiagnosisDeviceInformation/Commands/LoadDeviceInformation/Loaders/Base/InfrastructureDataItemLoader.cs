@@ -37,7 +37,7 @@ public abstract class InfrastructureDataItemLoader<T> : InfrastructureDataItemLo
     /// </summary>
     public override DeviceInformationLoadingState LastLoadedState => _loadingTasks.LastOrDefault()?.LoadingState ?? DeviceInformationLoadingState.Idle;
 
-    protected abstract bool DataLoadingSuccessFul(T loadedData);
+    protected abstract bool DataLoadingSuccessful(T loadedData);
 
     public async Task<T> GetLoadedData()
     {
@@ -98,7 +98,7 @@ public abstract class InfrastructureDataItemLoader<T> : InfrastructureDataItemLo
             if (_mode == InfrastructureLoaderMode.Refreshable || !_loadingTasks.Any())
             {
                 _loadingTasks.Where(t => !t.IsCanceled).ForEach(t => t.Cancel());
-                var task = new LoadingTask<T>(Load, DataLoadingSuccessFul, _automaticTicketUpdater);
+                var task = new LoadingTask<T>(Load, DataLoadingSuccessful, _automaticTicketUpdater);
                 _loadingTasks.Add(task);
             }
             else
