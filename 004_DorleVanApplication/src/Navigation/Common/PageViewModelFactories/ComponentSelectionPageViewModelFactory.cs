@@ -35,9 +35,7 @@ namespace DorleVan.Application.Navigation.Common.PageViewModelFactories
             // The current ticket holds no component, so nothing is preselected.
             var elements = mcToCpr.Components.Select(comp => new ComponentViewModel(comp.Component.Id, comp.Component.DisplayName, comp.Component.IconFileName, false, _mediator));
 
-            PageViewModel pageToBeNavigatedTo = new ComponentSelectionPageViewModel(elements, validationResult);
-
-            return pageToBeNavigatedTo;
+            return new ComponentSelectionPageViewModel(elements, validationResult);
         }
     }
 }

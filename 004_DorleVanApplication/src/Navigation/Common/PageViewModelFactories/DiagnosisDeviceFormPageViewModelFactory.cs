@@ -42,12 +42,10 @@ namespace DorleVan.Application.Navigation.Common.PageViewModelFactories
             var rtsReleases =
                 rtsResult?.Releases?.Select(pair => new IdLabelTupleViewModel(new IdLabelTuple(pair.Key, pair.Value)));
 
-            var viewmodel = new DiagnosisDeviceFormPageViewModel(diagnosisDeviceData,
+            return new DiagnosisDeviceFormPageViewModel(diagnosisDeviceData,
                 rtsReleases ?? new List<IdLabelTupleViewModel>(), validationResult,
                 ShowOpenShellSystemNumberInfo(_wizardSettings.IsOpenShell, diagnosisDeviceData), _mediator,
                 _softRecoverySettings);
-
-            return viewmodel;
         }
 
         /// <summary>

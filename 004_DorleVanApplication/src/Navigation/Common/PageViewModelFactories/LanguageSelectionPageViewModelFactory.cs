@@ -28,9 +28,7 @@ namespace DorleVan.Application.Navigation.Common.PageViewModelFactories
             var elements = supportLanguages
                 .Select(lang => new LanguageViewModel(lang.TwoLetterIsoLanguageName, lang.DisplayName, false, _mediator));
 
-            PageViewModel pageToBeNavigatedTo = new LanguageSelectionPageViewModel(elements, validationResult);
-
-            return pageToBeNavigatedTo;
+            return new LanguageSelectionPageViewModel(elements, validationResult);
         }
     }
 }

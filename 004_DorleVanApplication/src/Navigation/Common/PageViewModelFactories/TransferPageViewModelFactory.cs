@@ -26,6 +26,6 @@ public class TransferPageViewModelFactory : GeneralPageViewModelFactory
         // Awaited only for completion: the persisted data is not used here, but any exception from
         // loading it stops the page from being built.
         await _persistenceService.Get();
-        return await Task.FromResult(new TransferPageViewModel(_environment, _transferViewStateChangeSideEffectsFactory));
+        return new TransferPageViewModel(_environment, _transferViewStateChangeSideEffectsFactory);
     }
 }

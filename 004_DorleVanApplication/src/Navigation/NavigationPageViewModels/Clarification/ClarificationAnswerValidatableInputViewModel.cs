@@ -26,7 +26,8 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
             {
                 // ValueUpdated fires on every assignment, even when SetProperty finds the value
                 // unchanged.
-                SetProperty(ref _answerText, value, "AnswerText"); ValueUpdated?.Invoke(this, EventArgs.Empty);
+                SetProperty(ref _answerText, value, "AnswerText");
+                ValueUpdated?.Invoke(this, EventArgs.Empty);
             }
         }
 

@@ -10,7 +10,7 @@ public class TransferResult
 {
     private TransferResult(
         string stateMessage,
-        IEnumerable<SubmissionResultOption> submissionErrorOptions,
+        IEnumerable<SubmissionResultOption> submissionResultOptions,
         GarritecSupportService.Attachments.UploadAttachmentInfo uploadAttachmentInfo,
         PrepareTicketErrorDescription transferTicketErrorDescription)
     {
@@ -20,13 +20,13 @@ public class TransferResult
 
         // A null option list becomes empty so Success and callers never meet null; an empty list
         // reads as a failure.
-        if (submissionErrorOptions == null)
+        if (submissionResultOptions == null)
         {
             SubmissionResultOptions = new List<SubmissionResultOption>();
         }
         else
         {
-            SubmissionResultOptions = submissionErrorOptions;
+            SubmissionResultOptions = submissionResultOptions;
         }
     }
 

@@ -16,13 +16,9 @@ namespace DorleVan.Application.Navigation.Common.TicketModification.ViewModelMod
             _fileList = fileList;
         }
 
-        /// <summary>
-        /// The cast throws InvalidCastException if the ticket does not also implement
-        /// ITicketDataSetters.
-        /// </summary>
         public override void ModifyTicket(ITicketData ticket)
         {
-            ((ITicketDataSetters)ticket).GetFilesSetter().SetFiles(_fileList);
+            ticket.GetFilesSetter().SetFiles(_fileList);
         }
     }
 }

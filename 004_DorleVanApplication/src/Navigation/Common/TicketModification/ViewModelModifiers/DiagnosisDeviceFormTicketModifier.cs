@@ -23,7 +23,7 @@ namespace DorleVan.Application.Navigation.Common.TicketModification.ViewModelMod
                                                       hardwareId: null,
                                                       isLocatedInChina: null);
 
-            ((ITicketDataSetters) ticket).GetDiagnosisDeviceSetter().SetDiagnosisDevice(diagnosisDevice);
+            ticket.GetDiagnosisDeviceSetter().SetDiagnosisDevice(diagnosisDevice);
         }
     }
 }

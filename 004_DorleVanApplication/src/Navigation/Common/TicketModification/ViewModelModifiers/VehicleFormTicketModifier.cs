@@ -17,7 +17,7 @@ namespace DorleVan.Application.Navigation.Common.TicketModification.ViewModelMod
 
         public override void ModifyTicket(ITicketData ticket)
         {
-            ((ITicketDataSetters) ticket).GetVehicleContextSetter().SetVehicleContext(_vehicleContext);
+            ticket.GetVehicleContextSetter().SetVehicleContext(_vehicleContext);
         }
     }
 }
