@@ -61,12 +61,10 @@ namespace DorleVan.Application.Common.Mappings
                 
                 case AnswerConfigurationYesNo _:
                 {
-                    var viewModel = new ClarificationAnswerYesNoViewModel(
+                    return new ClarificationAnswerYesNoViewModel(
                         (answeredClarification.ClarificationAnswer as Domain.Contexts.TicketData.Clarification.ClarificationAnswer.ClarificationAnswerYesNo)?.Answer,
                         !answerIsMissing,
                         PageStepItemViewModel.MissingClarificationAnswerDescription);
-
-                    return viewModel;
                 }
 
                 // A stored choice index wins over the configured zero-based prepopulated index.
@@ -133,8 +131,7 @@ namespace DorleVan.Application.Common.Mappings
 
                     const string checklistConfirmationDescription = "Please confirm!";
 
-                    var viewModel = new ClarificationAnswerChecklistViewModel(entries, checklistConfirmationDescription);
-                    return viewModel;
+                    return new ClarificationAnswerChecklistViewModel(entries, checklistConfirmationDescription);
                 }
 
                 default:

@@ -134,7 +134,7 @@ public class PrepareTicketService : IPrepareTicketService
 
             // Only 403 forces a logout, so the next attempt needs a fresh login. 401 keeps the
             // session but still offers RetryAfterLogin.
-            if (ex.ErrorCode == 403)
+            if (ex.ErrorCode == (int)HttpStatusCode.Forbidden)
             {
                 Logger.LogError(ex, $"Reason: HTTP status code: {HttpStatusCode.Forbidden} Forbidden.");
                 await _logoutService.Logout();
@@ -165,7 +165,7 @@ public class PrepareTicketService : IPrepareTicketService
         {
             Logger.LogError(tokenRefreshException, "Reason: TokenRefreshException.");
             // A failed token refresh is treated like HTTP 401, offering re-login and the website.
-            var mapping = _httpStatusCodeToErrorOptionsMapping.SubmissionErrors(401);
+            var mapping = _httpStatusCodeToErrorOptionsMapping.SubmissionErrors((int)HttpStatusCode.Unauthorized);
             return TransferResult.FromError(Resources.TransferTicketUnauthorizedForbiddenErrorMessage,
                                             mapping,
                                             new PrepareTicketErrorDescription(tokenRefreshException));

@@ -65,10 +65,7 @@ public class AuthenticatedUserInfoLoader : InfrastructureDataItemLoader<UserDeta
             // becomes "42".
             var settings = new XdiagQuerySettings(hardwareId, garritecApplicationId.ToString()!,
                     _settings.BaseUrl);
-            var userInformation =
-                    await _userInformationService.RequestUserData(settings, cancellationToken);
-
-            return userInformation;
+            return await _userInformationService.RequestUserData(settings, cancellationToken);
         }
         catch (Exception exception)
         {

@@ -49,8 +49,7 @@ namespace DorleVan.Application.DiagnosisDeviceInformation.Commands.LoadDeviceInf
             // returned, which counts as an unsuccessful load.
             if (_errorCodeAcquisitionSynchronizer.ShouldIncidentDataBeAcquired())
             {
-                Incident incident = await _incidentDataService.GetDataFromQuaravex();
-                return incident;
+                return await _incidentDataService.GetDataFromQuaravex();
             }
 
             return null;

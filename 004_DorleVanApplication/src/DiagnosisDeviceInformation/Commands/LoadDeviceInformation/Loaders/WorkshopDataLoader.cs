@@ -94,8 +94,7 @@ public class WorkshopDataLoader : InfrastructureDataItemLoader<Workshop>, IWorks
 
             var xdiagQuerySettings = new XdiagQuerySettings(hardwareId, applicationId.ToString(), _settings.BaseUrl);
             Logger.LogInformation($"Calling XDIAG with the following query settings: {xdiagQuerySettings}");
-            var workshopData = await _companyInfoService.RequestWorkshopData(xdiagQuerySettings, cancellationToken);
-            return workshopData;
+            return await _companyInfoService.RequestWorkshopData(xdiagQuerySettings, cancellationToken);
         }
         catch (Exception e)
         {
@@ -108,8 +107,7 @@ public class WorkshopDataLoader : InfrastructureDataItemLoader<Workshop>, IWorks
             }
 
             Logger.LogInformation("Getting workshop data from local user data service instead.");
-            var workshop = await _userDataService.GetCurrentWorkshopData();
-            return workshop;
+            return await _userDataService.GetCurrentWorkshopData();
         }
     }
 
