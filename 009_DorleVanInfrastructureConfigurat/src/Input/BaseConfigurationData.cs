@@ -63,7 +63,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string componentKey = "XD";
 				string componentName = "GARRITEC Diagnosis";
 				string imageFileName = "xd.svg";
-				bool isMainComponent = true;
+				bool needsVehicleData = true;
 				List<IssueCategoryDto> categoriesForXd = new List<IssueCategoryDto>();
 				{
 					// This is an alias of categoriesForXd, not a copy. Every Add below lands in
@@ -252,8 +252,8 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						// A null limit means no cut-off by repair-order count; the two limits
 						// below are also left null.
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 					{
 						string key = "2";
@@ -268,12 +268,12 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						// this file use the same value.
 						TimeSpan? disableAttachmentAfter = new TimeSpan(1, 0, 0);
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
-					// isMainComponent is true for XD. The images named here must exist wherever
+					// needsVehicleData is true for XD. The images named here must exist wherever
 					// the UI resolves them.
-					xdResults = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForXd, new AttachmentInfoListDto(attachmentInfos));
+					xdResults = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForXd, new AttachmentInfoListDto(attachmentInfos));
 				}
 
 				// This add must follow the assignment just above it, because xdResults is
@@ -285,7 +285,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string componentKey = "DAS";
 				string componentName = "DAS";
 				string imageFileName = "das.svg";
-				bool isMainComponent = true;
+				bool needsVehicleData = true;
 				List<IssueCategoryDto> categoriesForDas = new List<IssueCategoryDto>();
 				{
 					// Alias of categoriesForDas.
@@ -367,8 +367,8 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = "DIAGNOSIS_OC";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 					{
 						string key = "2";
@@ -378,13 +378,13 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\XD_MB\*_DorleVanSupport_Screenshot.png";
 						TimeSpan? disableAttachmentAfter = new TimeSpan(1, 0, 0);
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 
 					// xdResults is reused here for the DAS component. It is added on the next
 					// line, before HHTWIN overwrites it.
-					xdResults = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForDas, new AttachmentInfoListDto(attachmentInfos));
+					xdResults = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForDas, new AttachmentInfoListDto(attachmentInfos));
 					componentDtos.Add(xdResults);
 				}
 
@@ -394,7 +394,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string componentKey = "HHTWIN";
 				string componentName = "HHTWin";
 				string imageFileName = "hhtwin.svg";
-				bool isMainComponent = true;
+				bool needsVehicleData = true;
 				List<IssueCategoryDto> categoriesForHHtWin = new List<IssueCategoryDto>();
 				{
 					// The name is taken from the DAS block, but it aliases categoriesForHHtWin;
@@ -475,8 +475,8 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = "DIAGNOSIS_OC";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 					{
 						string key = "2";
@@ -485,13 +485,13 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\XD_MB\*_DorleVanSupport_Screenshot.png";
 						TimeSpan? disableAttachmentAfter = new TimeSpan(1, 0, 0);
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 
 					// The reuse of xdResults again; the add on the next line must stay directly
 					// after it.
-					xdResults = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForHHtWin, new AttachmentInfoListDto(attachmentInfos));
+					xdResults = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForHHtWin, new AttachmentInfoListDto(attachmentInfos));
 					componentDtos.Add(xdResults);
 				}
 
@@ -508,7 +508,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string imageFileName = "xus.svg";
 				// XUS is not a main component at the component level. At the top level it still
 				// gets its own MainComponentDto.
-				bool isMainComponent = false;
+				bool needsVehicleData = false;
 				List<IssueCategoryDto> categoriesForXus = new List<IssueCategoryDto>();
 				{
 					List<IssueCategoryDto> subCategoriesForXus = categoriesForXus;
@@ -654,11 +654,11 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = "XUS";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 
-					xusResults = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForXus,new AttachmentInfoListDto(attachmentInfos));
+					xusResults = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForXus,new AttachmentInfoListDto(attachmentInfos));
 				}
 
 				componentDtos_xus.Add(xusResults);
@@ -674,7 +674,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string componentKey = "CAN";
 				string componentName = "GARRITEC CAN Tool";
 				string imageFileName = "can.svg";
-				bool isMainComponent = true;
+				bool needsVehicleData = true;
 				List<IssueCategoryDto> categoriesForCan = new List<IssueCategoryDto>();
 				{
 					List<IssueCategoryDto> subCategoriesForCan = categoriesForCan;
@@ -769,8 +769,8 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = "CAN_TOOL";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 					{
 						string key = "2";
@@ -781,11 +781,11 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\CANTool\*_DorleVanSupport_Screenshot.png";
 						TimeSpan? disableAttachmentAfter = new TimeSpan(1, 0, 0);
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 
-					canResults = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForCan, new AttachmentInfoListDto(attachmentInfos));
+					canResults = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForCan, new AttachmentInfoListDto(attachmentInfos));
 				}
 				componentDtos_can.Add(canResults);
 			}
@@ -800,7 +800,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string componentKey = "AKT";
 				string componentName = "GARRITEC Diagnosis Cars AKT";
 				string imageFileName = "akt_cars.svg";
-				bool isMainComponent = true;
+				bool needsVehicleData = true;
 				List<IssueCategoryDto> categoriesForAkt = new List<IssueCategoryDto>();
 				{
 					List<IssueCategoryDto> subCategoriesForAkt = categoriesForAkt;
@@ -893,8 +893,8 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = "DIAGNOSIS";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 					{
 						string key = "2";
@@ -905,12 +905,12 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\XD_MB\*_DorleVanSupport_Screenshot.png";
 						TimeSpan? disableAttachmentAfter = new TimeSpan(1, 0, 0);
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 
 
-					aktResults = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForAkt, new AttachmentInfoListDto(attachmentInfos));
+					aktResults = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForAkt, new AttachmentInfoListDto(attachmentInfos));
 				}
 
 				componentDtos_akt.Add(aktResults);
@@ -925,7 +925,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string componentKey = "UC";
 				string componentName = "Update Center";
 				string imageFileName = "uc.svg";
-				bool isMainComponent = false;
+				bool needsVehicleData = false;
 				List<IssueCategoryDto> categoriesForUc = new List<IssueCategoryDto>();
 				{
 					List<IssueCategoryDto> subCategoriesForUc = categoriesForUc;
@@ -1017,12 +1017,12 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = "UPDATE_CENTER";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 
 
-					ucResults = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForUc, new AttachmentInfoListDto(attachmentInfos));
+					ucResults = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForUc, new AttachmentInfoListDto(attachmentInfos));
 				}
 				componentDtos_uc.Add(ucResults);
 			}
@@ -1037,7 +1037,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string componentKey = "PDFC";
 				string componentName = "PDF Center";
 				string imageFileName = "pdfcenter.svg";
-				bool isMainComponent = false;
+				bool needsVehicleData = false;
 				List<IssueCategoryDto> categoriesForPdfc = new List<IssueCategoryDto>();
 				{
 					List<IssueCategoryDto> subCategoriesForPdfc = categoriesForPdfc;
@@ -1098,11 +1098,11 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = "PDF_CENTER";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 
-					pdfcResults = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForPdfc, new AttachmentInfoListDto(attachmentInfos));
+					pdfcResults = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForPdfc, new AttachmentInfoListDto(attachmentInfos));
 				}
 				componentDtos_pdfc.Add(pdfcResults);
 			}
@@ -1115,7 +1115,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string componentKey = "PDI";
 				string componentName = "Printer Driver Installer";
 				string imageFileName = "pdi.svg";
-				bool isMainComponent = false;
+				bool needsVehicleData = false;
 
 				List<IssueCategoryDto> categoriesForPdi = new List<IssueCategoryDto>();
 				{
@@ -1221,8 +1221,8 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\PrinterDriverInstaller\Screenshots\*.*";
 						TimeSpan? disableAttachmentAfter = new TimeSpan(1, 0, 0);
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 					{
 						string key = "2";
@@ -1231,11 +1231,11 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = @"PRINTER_DRIVER_INSTALLER";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 
-					pdiResults = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForPdi, new AttachmentInfoListDto(attachmentInfos));
+					pdiResults = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForPdi, new AttachmentInfoListDto(attachmentInfos));
 
 					componentDtos_pdi.Add(pdiResults);
 				}
@@ -1251,7 +1251,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string componentKey = "CA";
 				string componentName = "ConfigAssist";
 				string imageFileName = "ca.svg";
-				bool isMainComponent = false;
+				bool needsVehicleData = false;
 				List<IssueCategoryDto> categoriesForCa = new List<IssueCategoryDto>();
 				{
 					List<IssueCategoryDto> subCategoriesForCa = categoriesForCa;
@@ -1360,8 +1360,8 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = "CONFIG_ASSIST";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 					{
 						string key = "2";
@@ -1372,11 +1372,11 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\ConfigAssist\Screenshots\*.*";
 						TimeSpan? disableAttachmentAfter = new TimeSpan(1, 0, 0);
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 
-					caResults = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForCa, new AttachmentInfoListDto(attachmentInfos));
+					caResults = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForCa, new AttachmentInfoListDto(attachmentInfos));
 				}
 				componentDtos_ca.Add(caResults);
 			}
@@ -1391,7 +1391,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string componentKey = "VCI";
 				string componentName = "VCI Manager";
 				string imageFileName = "vcimanager.svg";
-				bool isMainComponent = false;
+				bool needsVehicleData = false;
 				List<IssueCategoryDto> categoriesForVci = new List<IssueCategoryDto>();
 				{
 					List<IssueCategoryDto> subCategoriesForVci = categoriesForVci;
@@ -1487,11 +1487,11 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = "VCI_MANAGER";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 
-					vciResults = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForVci, new AttachmentInfoListDto(attachmentInfos));
+					vciResults = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForVci, new AttachmentInfoListDto(attachmentInfos));
 				}
 				componentDtos_vci.Add(vciResults);
 			}
@@ -1504,7 +1504,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string componentKey = "SCOPE";
 				string componentName = "GARRITEC Scope";
 				string imageFileName = "scope.svg";
-				bool isMainComponent = true;
+				bool needsVehicleData = true;
 				List<IssueCategoryDto> categoriesForScope = new List<IssueCategoryDto>();
 				{
 					List<IssueCategoryDto> subCategoriesForScope = categoriesForScope;
@@ -1636,11 +1636,11 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = "GARRITEC_SCOPE";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 
-					scopeResults = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForScope, new AttachmentInfoListDto(attachmentInfos));
+					scopeResults = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForScope, new AttachmentInfoListDto(attachmentInfos));
 				}
 				componentDtos_scope.Add(scopeResults);
 			}
@@ -1653,7 +1653,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string componentKey = "SCOPE_NVH";
 				string componentName = "GARRITEC Scope NVH";
 				string imageFileName = "scope_nvh.svg";
-				bool isMainComponent = true;
+				bool needsVehicleData = true;
 				List<IssueCategoryDto> categoriesForScopeNVH = new List<IssueCategoryDto>();
 				{
 					List<IssueCategoryDto> subCategoriesForScopeNVH = categoriesForScopeNVH;
@@ -1728,11 +1728,11 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = "GARRITEC_SCOPE";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 
-					scopenvhResults = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForScopeNVH, new AttachmentInfoListDto(attachmentInfos));
+					scopenvhResults = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForScopeNVH, new AttachmentInfoListDto(attachmentInfos));
 				}
 				componentDtos_scopenvh.Add(scopenvhResults);
 			}
@@ -1747,7 +1747,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string componentKey = "HMS990";
 				string componentName = "HMS990";
 				string imageFileName = "hms990.svg";
-				bool isMainComponent = false;
+				bool needsVehicleData = false;
 				List<IssueCategoryDto> categoriesForHms990 = new List<IssueCategoryDto>();
 				{
 					List<IssueCategoryDto> subCategoriesForHms990 = categoriesForHms990;
@@ -1790,7 +1790,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 
 					// HMS990 passes an empty attachment list rather than null, so consumers get a
 					// list with no sources.
-					hms990Results = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForHms990, new AttachmentInfoListDto(new List<AttachmentInfoDto>()));
+					hms990Results = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForHms990, new AttachmentInfoListDto(new List<AttachmentInfoDto>()));
 				}
 				componentDtos_hms990.Add(hms990Results);
 			}
@@ -1804,7 +1804,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
 				string componentKey = "WXU";
 				string componentName = "Windows X Updater";
 				string imageFileName = "wxu.svg";
-				bool isMainComponent = false;
+				bool needsVehicleData = false;
 				List<IssueCategoryDto> categoriesForWxu = new List<IssueCategoryDto>();
 				{
 					List<IssueCategoryDto> subCategoriesForWxu = categoriesForWxu;
@@ -1831,8 +1831,8 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = "WXU";
 						TimeSpan? disableAttachmentAfter = null;
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 					{
 						string key = "2";
@@ -1843,11 +1843,11 @@ namespace DorleVan.Infrastructure.Configuration.Input
 						string source = @"C:\ProgramData\Bradeto-Dorberio\UserData\temp\WindowsXUpgrader\Screenshots\*.*";
 						TimeSpan? disableAttachmentAfter = new TimeSpan(1, 0, 0);
 						int? disableAttachmentAfterRepairOrdersCount = null;
-						long? maxAttachementSizeInKB = null;
-						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxAttachementSizeInKB));
+						long? maxFileSizeInBytes = null;
+						attachmentInfos.Add(new AttachmentInfoDto(key, type, source, disableAttachmentAfter, disableAttachmentAfterRepairOrdersCount, maxFileSizeInBytes));
 					}
 
-					wxuResults = new ComponentDto(componentKey, componentName, imageFileName, isMainComponent, categoriesForWxu, new AttachmentInfoListDto(attachmentInfos));
+					wxuResults = new ComponentDto(componentKey, componentName, imageFileName, needsVehicleData, categoriesForWxu, new AttachmentInfoListDto(attachmentInfos));
 				}
 				componentDtos_wxu.Add(wxuResults);
 			}
