@@ -24,7 +24,7 @@ public class UserDataService : IUserDataService
         DataTransferObjects.UserDataDto? bo = await _service.GetDataFromQuaravex();
         if (bo is not null)
         {
-            return _mapper.FromDtoToAuthenticatedUser(bo);
+            return _mapper.FromDtoToUserDetail(bo);
         }
         return null;
     }

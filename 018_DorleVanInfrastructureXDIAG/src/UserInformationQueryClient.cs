@@ -134,8 +134,8 @@ namespace DorleVan.Infrastructure.XDIAG
 
     private void Serializer_UnknownAttribute(object? sender, XmlAttributeEventArgs e)
     {
-      XmlAttribute inkAttribute = e.Attr;
-      Logger.LogWarning($"Unknown Attribute {inkAttribute.Name} = '{inkAttribute.Value}'");
+      XmlAttribute unknownAttribute = e.Attr;
+      Logger.LogWarning($"Unknown Attribute {unknownAttribute.Name} = '{unknownAttribute.Value}'");
     }
 
     private void Serializer_UnknownNode(object? sender, XmlNodeEventArgs e)

@@ -10,7 +10,7 @@ namespace DorleVan.Domain.Contexts.Prediction
     [ExcludeFromCodeCoverage]
     public class PredictedFieldContentOrFallback
     {
-        public PredictedFieldContentOrFallback(UseCasePrediction useCaseId, OperationStepPrediction operationStep, SymptomPrediction symptomId) => (UseCase, OperationStep, Symptom) = (useCaseId, operationStep, symptomId);
+        public PredictedFieldContentOrFallback(UseCasePrediction useCase, OperationStepPrediction operationStep, SymptomPrediction symptom) => (UseCase, OperationStep, Symptom) = (useCase, operationStep, symptom);
 
         public OperationStepPrediction OperationStep { get; }
 

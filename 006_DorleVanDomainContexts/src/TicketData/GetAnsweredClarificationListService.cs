@@ -71,9 +71,9 @@ namespace DorleVan.Domain.Contexts.TicketData
             // Plain input has no fallback: an empty text gives an empty label.
             if (answerConfiguration is AnswerConfigurationInput)
             {
-                if (clarificationAnswer is ClarificationAnswerText tendered && !string.IsNullOrEmpty(tendered.Answer))
+                if (clarificationAnswer is ClarificationAnswerText textAnswer && !string.IsNullOrEmpty(textAnswer.Answer))
                 {
-                    return tendered.Answer;
+                    return textAnswer.Answer;
                 }
 
                 return string.Empty;
@@ -82,28 +82,28 @@ namespace DorleVan.Domain.Contexts.TicketData
             // Empty text falls back to the configured default.
             if (answerConfiguration is AnswerConfigurationInputPrepopulated prepopulatedConfiguration)
             {
-                if (clarificationAnswer is ClarificationAnswerText tendered)
+                if (clarificationAnswer is ClarificationAnswerText textAnswer)
                 {
-                    if (string.IsNullOrEmpty(tendered.Answer))
+                    if (string.IsNullOrEmpty(textAnswer.Answer))
                     {
                         return prepopulatedConfiguration.PrepopulatedAnswer;
                     }
 
-                    return tendered.Answer;
+                    return textAnswer.Answer;
                 }
             }
 
             // Empty text falls back to the live system value, e.g. the current release.
             if (answerConfiguration is AnswerConfigurationInputSystemProvided answerConfigurationSystemProvidedInput)
             {
-                if (clarificationAnswer is ClarificationAnswerText tendered)
+                if (clarificationAnswer is ClarificationAnswerText textAnswer)
                 {
-                    if (string.IsNullOrEmpty(tendered.Answer))
+                    if (string.IsNullOrEmpty(textAnswer.Answer))
                     {
                         return GetSystemProvidedValue(answerConfigurationSystemProvidedInput.SystemProviderForPrepopulatedAnswer, systemProvidedValues) ?? string.Empty;
                     }
 
-                    return tendered.Answer;
+                    return textAnswer.Answer;
                 }
             }
 

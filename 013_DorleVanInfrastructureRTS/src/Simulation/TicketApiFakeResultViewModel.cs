@@ -17,11 +17,11 @@ namespace DorleVan.Infrastructure.RTS.Simulation
         private TicketApiFakeResults _simulatedResponse;
         private string _simulatedResponseLabel;
 
-        public TicketApiFakeResultViewModel(string simulatedResponseLabel, TicketApiFakeResults simulatedResponse, TicketApiFakeController ticketCreationApiFakeController)
+        public TicketApiFakeResultViewModel(string simulatedResponseLabel, TicketApiFakeResults simulatedResponse, TicketApiFakeController ticketApiFakeController)
         {
             _simulatedResponseLabel = simulatedResponseLabel;
             _simulatedResponse = simulatedResponse;
-            _simulationControllerService = new SimulationControllerService(ticketCreationApiFakeController);
+            _simulationControllerService = new SimulationControllerService(ticketApiFakeController);
 
             SelectResponseCommand = new RelayCommand(OnSelectResponse);
         }

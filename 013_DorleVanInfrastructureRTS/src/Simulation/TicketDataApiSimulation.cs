@@ -17,16 +17,16 @@ namespace DorleVan.Infrastructure.RTS.Simulation
     [ExcludeFromCodeCoverage]
     public class TicketRetrievalApiFactorySimulation : ITicketRetrievalApiFactory
     {
-        private readonly TicketRetrievalApiFakeController _ticketCreationApiFakeController;
+        private readonly TicketRetrievalApiFakeController _ticketRetrievalApiFakeController;
 
-        public TicketRetrievalApiFactorySimulation(TicketRetrievalApiFakeController ticketCreationApiFakeController)
+        public TicketRetrievalApiFactorySimulation(TicketRetrievalApiFakeController ticketRetrievalApiFakeController)
         {
-            _ticketCreationApiFakeController = ticketCreationApiFakeController;
+            _ticketRetrievalApiFakeController = ticketRetrievalApiFakeController;
         }
 
         public ITicketRetrievalApi Create(RestRequest request, string basePath, System.Net.IWebProxy proxy)
         {
-            return new TicketRetrievalApiFake(_ticketCreationApiFakeController);
+            return new TicketRetrievalApiFake(_ticketRetrievalApiFakeController);
         }
     }
 

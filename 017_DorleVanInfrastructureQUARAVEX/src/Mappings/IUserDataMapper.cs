@@ -11,6 +11,6 @@ namespace DorleVan.Infrastructure.QUARAVEX.Mappings
     {
         Workshop FromDtoToWorkshop(UserDataDto dto);
 
-        UserDetail FromDtoToAuthenticatedUser(UserDataDto dto);
+        UserDetail FromDtoToUserDetail(UserDataDto dto);
     }
 }

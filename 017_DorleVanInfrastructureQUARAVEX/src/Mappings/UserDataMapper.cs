@@ -5,7 +5,7 @@ namespace DorleVan.Infrastructure.QUARAVEX.Mappings;
 
 public class UserDataMapper : IUserDataMapper
 {
-    public UserDetail? FromDtoToAuthenticatedUser(UserDataDto dto)
+    public UserDetail? FromDtoToUserDetail(UserDataDto dto)
     {
         // UserId alone decides whether a user exists, yet it is not copied into UserDetail.
         if (dto.UserId is not null)
