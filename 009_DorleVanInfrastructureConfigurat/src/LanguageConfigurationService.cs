@@ -56,8 +56,7 @@ namespace DorleVan.Infrastructure.Configuration
             // below turns into a domain exception. Malformed JSON throws a Newtonsoft exception
             // here instead, before that check runs.
             LanguageConfigurationDto uncheckedInput =
-                JsonConvert.DeserializeObject<LanguageConfigurationDto>(this.LoadConfiguration()) as
-                    LanguageConfigurationDto;
+                JsonConvert.DeserializeObject<LanguageConfigurationDto>(this.LoadConfiguration());
 
             // Null content, a missing list and an empty list are all rejected alike, so a valid
             // configuration always offers at least one language.

@@ -59,9 +59,7 @@ namespace DorleVan.Infrastructure.XSFSymptomPredictionService
             
             // Mapping can still throw if the first result lacks predictions or holds a non-numeric
             // code; that is not turned into a fallback.
-            PredictedFieldContentOrFallback predictedFieldContentOrFallback = _mapper.FromDto(predictionResult);
-            
-            return predictedFieldContentOrFallback;
+            return _mapper.FromDto(predictionResult);
         }
 
         /// <summary>

@@ -98,9 +98,7 @@ namespace DorleVan.Infrastructure.Configuration.Input
                 mainComponent
             };
 
-            var configurationDto = new ConfigurationDto(mainComponentList);
-
-            return configurationDto;
+            return new ConfigurationDto(mainComponentList);
         }
         #endregion
     }

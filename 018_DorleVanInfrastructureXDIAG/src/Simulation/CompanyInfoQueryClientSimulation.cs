@@ -22,8 +22,7 @@ namespace DorleVan.Infrastructure.XDIAG.Simulation
       // to completion.
       await Task.Delay(SimulationSettings.GeneralDelay);
       Logger.LogWarning("Simulating XDIAG unavailable. A fix data set with NULL values will be returned!");
-      CompanyInfoDto data = CreateEmptyCompanyData();
-      return data;
+      return CreateEmptyCompanyData();
     }
 
     private CompanyInfoDto CreateEmptyCompanyData()

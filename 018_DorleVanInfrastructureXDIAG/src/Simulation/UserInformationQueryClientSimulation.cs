@@ -21,8 +21,7 @@ namespace DorleVan.Infrastructure.XDIAG.Simulation
       // Delay ignores the cancellation token.
       await Task.Delay(SimulationSettings.GeneralDelay);
       Logger.LogWarning("Simulating XDIAG unavailable. A fix data set with NULL values will be returned!");
-      UserInformationDto data = CreateEmptyUserInformation();
-      return data;
+      return CreateEmptyUserInformation();
     }
 
     private UserInformationDto CreateEmptyUserInformation()

@@ -20,10 +20,7 @@ namespace DorleVan.Infrastructure.XSFSymptomPredictionService.Mapping
 
             var symptom = new SymptomPrediction(int.Parse(predictionResult.Predictions.Symptom.Code));
 
-            var predictedFieldContentOrFallback = 
-                new PredictedFieldContentOrFallback(useCase, operationStep, symptom);
-            
-            return predictedFieldContentOrFallback;
+            return new PredictedFieldContentOrFallback(useCase, operationStep, symptom);
         }
     }
 }
