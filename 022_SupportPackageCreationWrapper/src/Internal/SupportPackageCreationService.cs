@@ -88,16 +88,9 @@ namespace SupportPackageCreationWrapper.Internal
                                            {
                                                CreateNoWindow = true,
                                                FileName = _settings.SupportPackageCreatorToolPath,
-                                               UseShellExecute =
-                                                   false,
-                                               WindowStyle
-                                                   =
-                                                   ProcessWindowStyle
-                                                       .Hidden,
-                                               WorkingDirectory
-                                                   =
-                                                   _pathWrapper
-                                                       .GetDirectoryName(_settings.SupportPackageCreatorToolPath),
+                                               UseShellExecute = false,
+                                               WindowStyle = ProcessWindowStyle.Hidden,
+                                               WorkingDirectory = _pathWrapper.GetDirectoryName(_settings.SupportPackageCreatorToolPath),
                                                Arguments = arguments
                                            };
 

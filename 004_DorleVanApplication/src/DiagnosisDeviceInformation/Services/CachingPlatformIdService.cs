@@ -58,9 +58,8 @@ public class CachingPlatformIdService : IPlatformIdService
             // inner exception was a platform information failure.
             if (ex.InnerExceptions.All(innerEx=>innerEx.GetType() == typeof(PlatformInformationServiceException)))
             {
-           
-            Logger.LogError(ex, "Error while detecting platform. Using default platform Open Shell.");
-            return Platform.OpenShell;
+                Logger.LogError(ex, "Error while detecting platform. Using default platform Open Shell.");
+                return Platform.OpenShell;
             }
             Logger.LogError(ex, "Unknown error while detecting platform. Using default platform Open Shell.");
             return Platform.OpenShell;
