@@ -39,9 +39,14 @@ namespace ProcessRunner
                         FileName = processInformation.ProcessFilePath,
                         CreateNoWindow = true,
                         WindowStyle = ProcessWindowStyle.Hidden,
-                        WorkingDirectory = processInformation.WorkingDirectory,
-                        Arguments = processInformation.Arguments
+                        WorkingDirectory = processInformation.WorkingDirectory
                     };
+                    // ArgumentList quotes each argument, so one with spaces reaches the program
+                    // as one argument.
+                    foreach (var argument in processInformation.Arguments)
+                    {
+                        process.StartInfo.ArgumentList.Add(argument);
+                    }
 
                     process.Start();
 
@@ -67,7 +72,7 @@ namespace ProcessRunner
 
         private static ProcessInformationDto GetProcessInformation(string[] args)
         {
-            var argumentsStringBuilder = new StringBuilder();
+            var arguments = new List<string>();
             var waitForExit = false;
             var processFilePath = string.Empty;
 
@@ -90,43 +95,14 @@ namespace ProcessRunner
                     continue;
                 }
 
-                // Remaining arguments are joined by single spaces, so "x" and "y" become "x y".
-                argumentsStringBuilder.Append(QuoteArgument(args[i]) + " ");
+                arguments.Add(args[i]);
             }
 
             // A bare file name gives an empty folder, which leaves the current directory as the
             // working directory.
             var workingDirectory = Path.GetDirectoryName(processFilePath);
-            var arguments = argumentsStringBuilder.ToString().Trim();
 
             return new ProcessInformationDto(processFilePath, workingDirectory, arguments, waitForExit);
-        }
-
-        private static string QuoteArgument(string argument)
-        {
-            if (argument.Length > 0 && argument.IndexOfAny(new[] { ' ', '\t', '\n', '\v', '"' }) < 0)
-            {
-                return argument;
-            }
-
-            var builder = new StringBuilder("\"");
-            var backslashes = 0;
-            foreach (var c in argument)
-            {
-                if (c == '\\')
-                {
-                    backslashes++;
-                    continue;
-                }
-
-                builder.Append('\\', c == '"' ? backslashes * 2 + 1 : backslashes);
-                builder.Append(c);
-                backslashes = 0;
-            }
-
-            builder.Append('\\', backslashes * 2);
-            builder.Append('"');
-            return builder.ToString();
         }
     }
 }

@@ -6,7 +6,7 @@ namespace ProcessRunner.Objects
     /// </summary>
     internal class ProcessInformationDto
     {
-        public ProcessInformationDto(string processFilePath, string workingDirectory, string arguments, bool waitForExit)
+        public ProcessInformationDto(string processFilePath, string workingDirectory, IReadOnlyList<string> arguments, bool waitForExit)
         {
             ProcessFilePath = processFilePath;
             Arguments = arguments;
@@ -14,7 +14,7 @@ namespace ProcessRunner.Objects
             WorkingDirectory = workingDirectory;
         }
 
-        public string Arguments { get; }
+        public IReadOnlyList<string> Arguments { get; }
 
         public string ProcessFilePath { get; }
 
