@@ -58,13 +58,7 @@ public class GeneralTcpClient
             Logger.LogTrace("Awaiting response...");
             // Reads to end of stream, so the server must close the connection after answering or
             // this times out.
-            Task<string> readTask = reader.ReadToEndAsync();
-            if (await Task.WhenAny(readTask, Task.Delay(_timeout)) != readTask)
-            {
-                client.Close();
-                throw new TimeoutException($"No complete response within {_timeout} ms.");
-            }
-            string response = await readTask;
+            string response = await reader.ReadToEndAsync().WaitAsync(TimeSpan.FromMilliseconds(_timeout));
             Logger.LogInformation("... Server response: " + response);
 
             // Contains rather than StartsWith: the prefix is accepted anywhere, and Replace
