@@ -75,14 +75,14 @@ public static class DependencyInjectionExtension
         if (softRecoverySettings.SoftRecoveryModeActive)
         {
             containerBuilder.RegisterType<SupportPackageCreationServiceSoftRecoveryMode>().As<ISupportPackageCreationService>();
-            containerBuilder.RegisterType<SupportPackageUploadServiceSimulation>().As<ISupportPackageUploadService>();
         }
         else
         {
             // SingleInstance keeps one object, so a ShouldThrowException setting made on it is
             // seen by every later resolve.
             containerBuilder.RegisterType<SupportPackageCreationServiceSimulation>().As<ISupportPackageCreationService>().SingleInstance();
-            containerBuilder.RegisterType<SupportPackageUploadServiceSimulation>().As<ISupportPackageUploadService>();
         }
+
+        containerBuilder.RegisterType<SupportPackageUploadServiceSimulation>().As<ISupportPackageUploadService>();
     }
 }
