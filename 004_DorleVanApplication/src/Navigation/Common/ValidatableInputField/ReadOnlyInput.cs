@@ -21,10 +21,9 @@ namespace DorleVan.Application.Navigation.Common.ValidatableInputField
         public           T                     Value         => _value;
 
         /// <summary>
-        /// Returns no entries when valid, otherwise exactly one entry, an empty string when there is
-        /// no message, whatever property is asked for.
+        /// The same entries whatever property is asked for.
         /// </summary>
-        public IEnumerable GetErrors(string? propertyName) => IsValid ? new List<string>() : new List<string>() {ValidationMessage ?? string.Empty};
+        public IEnumerable GetErrors(string? propertyName) => ValidationErrors;
 
         protected override void RaiseErrorsChanged()
         {

@@ -39,6 +39,12 @@ namespace DorleVan.Application.Navigation.Common.ValidatableInputField
 			set => SetProperty(ref _validationMessage, value);
 		}
 
+		/// <summary>
+		/// No entries when valid, otherwise exactly one entry. It is an empty string when there is
+		/// no message.
+		/// </summary>
+		protected List<string> ValidationErrors => IsValid ? new List<string>() : new List<string> { ValidationMessage ?? string.Empty };
+
 		protected virtual void RaiseErrorsChanged()
 		{
 		}
@@ -73,9 +79,8 @@ namespace DorleVan.Application.Navigation.Common.ValidatableInputField
 
 		public IEnumerable GetErrors(string propertyName)
 		{
-			// Returns no entries when valid, otherwise exactly one entry, whatever the property
-			// name. It is an empty string when there is no message.
-			return IsValid ? new List<string>() : new List<string> { ValidationMessage ?? string.Empty };
+			// The same entries whatever the property name.
+			return ValidationErrors;
 		}
 
 		protected override void RaiseErrorsChanged()

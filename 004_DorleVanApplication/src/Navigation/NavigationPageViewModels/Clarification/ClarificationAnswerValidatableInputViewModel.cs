@@ -41,13 +41,12 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
 
         public IEnumerable GetErrors(string propertyName)
         {
-            // This returns one entry only while the input is invalid and AnswerText (or the whole
-            // object) is queried, and null becomes empty text.
-            if (!IsInvalid || (!string.IsNullOrEmpty(propertyName) && propertyName != nameof(AnswerText)))
+            // Errors are reported for AnswerText or the whole object only.
+            if (!string.IsNullOrEmpty(propertyName) && propertyName != nameof(AnswerText))
             {
                 return new List<string>();
             }
-            return new List<string> { ValidationMessage ?? string.Empty };
+            return ValidationErrors;
         }
 
         public bool HasErrors
