@@ -42,13 +42,13 @@ namespace DorleVanUI
 
         /// <summary>
         /// Posted to the dispatcher, so the dialog opens after the current handler returns. Handled
-        /// keeps the application running.
+        /// is set before that, while the dispatcher still reads it, and keeps the application running.
         /// </summary>
         private void ShowUnhandledException(DispatcherUnhandledExceptionEventArgs ex)
         {
+            ex.Handled = true;
             Current.Dispatcher.BeginInvoke(new Action(() =>
             {
-                ex.Handled = true;
                 var unexpectedExceptionLogMessage = "An (unexpected) exception occurred and was caught by DorleVan AppDispatcherUnhandledException method.";
                 Logger.Error(unexpectedExceptionLogMessage, ex.Exception);
                 Logger.Info("Will show message box to user with message from exception.");
