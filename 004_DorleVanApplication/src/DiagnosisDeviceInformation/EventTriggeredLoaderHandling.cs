@@ -39,9 +39,16 @@ public sealed class EventTriggeredLoaderHandling : IDisposable
 
         Logger.LogTrace("Start infrastructure loaders - authentication is done");
 
-        // Each loader is started without waiting for the previous one, so this handler returns
-        // before the loads complete.
-        _infrastructureLoaders.OnAuthenticatedLoaders.ToList().ForEach(async loader => { await loader.StartLoading(); });
+        // Each loader is started without waiting for the previous one; a start that throws is
+        // logged here instead of escaping this async void handler.
+        try
+        {
+            await Task.WhenAll(_infrastructureLoaders.OnAuthenticatedLoaders.Select(loader => loader.StartLoading()));
+        }
+        catch (Exception exception)
+        {
+            Logger.LogError(exception, "Could not start the infrastructure loaders.");
+        }
     }
 
     private void RegisterHandler()
