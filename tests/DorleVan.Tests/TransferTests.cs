@@ -5,6 +5,7 @@ using CommunityToolkit.Mvvm.Messaging;
 using DorleVan.Application.Common.Messaging;
 using DorleVan.Application.GarritecSupportService.Commands.PrepareTicket;
 using DorleVan.Application.Navigation.NavigationPageViewModels.Transfer;
+using DorleVan.Application.Navigation.NavigationPageViewModels.Transfer.TransferErrorModal;
 using DorleVanUI.Properties;
 using Xunit;
 
@@ -76,6 +77,20 @@ public class TransferTests
         await dialog.RetryCommand.ExecuteAsync();
         Assert.Equal(SpinnerState.Success, await StartedProgram.WaitFor(() => transfer.SubmissionSpinnerState, s => s == SpinnerState.Success, 60000));
         Assert.Single((await StoredTickets(program)).EnumerateArray());
+    }
+
+    [Fact]
+    public async Task AnExportChosenAfterAFailedTransferEndsInSuccess()
+    {
+        using var program = await StartedProgram.Start(withStandIn: true);
+        var transfer = await ToTransfer(program);
+        await ForceStatus(program, 500, 1);
+        await transfer.SubmitCommand.ExecuteAsync();
+        Assert.Equal(SpinnerState.Error, await Finished(() => transfer.SubmissionSpinnerState));
+
+        transfer.OnErrorModalWindowClosed(null, TransferErrorResolutionType.Exported);
+
+        Assert.True(await StartedProgram.WaitFor(() => transfer.SuccessMessagesVisible, visible => visible));
     }
 
     [Fact]

@@ -33,7 +33,11 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Transfer
 				new(
 					SubmissionPageState.ErrorResolution,
 					SubmissionStateChangeMessage.Start,
-					SubmissionPageState.SubmissionInProgress)
+					SubmissionPageState.SubmissionInProgress),
+				new(
+					SubmissionPageState.ErrorResolution,
+					SubmissionStateChangeMessage.Success,
+					SubmissionPageState.Success)
 			};
 		}
 
