@@ -64,11 +64,11 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.CategorySelec
 
         private async Task OnSelectCategory()
         {
-            // Marks this tile first so the choice shows while navigation runs; the broadcast waits
-            // until navigation has finished.
+            // Marks this tile and clears the others before navigation runs, so the page sees only
+            // the new choice.
             IsSelected = true;
-            await NextNavigation();
             GalaSoft.MvvmLight.Messaging.Messenger.Default.Send(new CategoryUpdatedMessage(Id));
+            await NextNavigation();
         }
     }
 }

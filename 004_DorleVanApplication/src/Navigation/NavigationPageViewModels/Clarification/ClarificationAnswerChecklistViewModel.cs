@@ -10,7 +10,7 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
 {
     /// <summary>
     /// Checklist answer made of several entries. It counts as answered only when every entry is
-    /// valid, and it reports a change only when all entries are checked.
+    /// valid, and it reports a change whenever an entry changes.
     /// </summary>
     public class ClarificationAnswerChecklistViewModel : ValidatableInput, IDataErrorInfo
     {
@@ -32,10 +32,9 @@ namespace DorleVan.Application.Navigation.NavigationPageViewModels.Clarification
 
         private void EntryUpdated(object sender, EventArgs e)
         {
-            // A partly checked list raises nothing, so page validation does not rerun until the
-            // last entry becomes true.
-            if (Entries.All(entry => entry.Value == true))
-                ValueUpdated?.Invoke(this, EventArgs.Empty);
+            // Every entry change is passed on, so page validation reruns when an entry is unchecked
+            // too.
+            ValueUpdated?.Invoke(this, EventArgs.Empty);
         }
 
         #region ViewModel Properties
