@@ -14,18 +14,18 @@ namespace DorleVanUI.Dialogs
         public SimpleMessageBoxView()
         {
             InitializeComponent();
-            this.PositionWindow();
 
             try
             {
                 // Reading MainWindow or setting Owner from a thread other than its own throws. The
-                // box is then shown with no owner.
+                // box is then shown unpositioned and with no owner.
+                this.PositionWindow();
                 Owner = System.Windows.Application.Current.MainWindow;
             }
             catch (Exception exception)
             {
                 Logger.Warn(exception);
-                // if owner cannot be set due to thread error, leave unset and window positioned properly
+                // if owner cannot be set due to thread error, leave unset and the window where it opens
             }
         }
 
