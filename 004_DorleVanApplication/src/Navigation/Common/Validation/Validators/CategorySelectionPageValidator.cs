@@ -14,7 +14,7 @@ namespace DorleVan.Application.Navigation.Common.Validation.Validators
         {
         }
 
-        protected override CategorySelectionPageValidationResult RunValidation(ITicketData ticket, ConfigurationEntity configuration)
+        protected override CategorySelectionPageValidationResult RunValidation(ITicketData ticket)
         {
             var validationResult = new CategorySelectionPageValidationResult();
 

@@ -14,7 +14,7 @@ namespace DorleVan.Application.Navigation.Common.Validation.Validators
         {
         }
 
-        protected override LanguageSelectionPageViewModelValidationResultWithInputs RunValidation(ITicketData ticket, ConfigurationEntity configuration)
+        protected override LanguageSelectionPageViewModelValidationResultWithInputs RunValidation(ITicketData ticket)
         {
             var validationResult = new LanguageSelectionPageViewModelValidationResultWithInputs();
 

@@ -17,7 +17,7 @@ namespace DorleVan.Application.Navigation.Common.Validation.Validators
         {
         }
 
-        protected override VehicleFormPageValidationResultWithInputs RunValidation(ITicketData ticket, ConfigurationEntity configuration)
+        protected override VehicleFormPageValidationResultWithInputs RunValidation(ITicketData ticket)
         {
             // The "not changed" flag is the negation of the nullable answer; null leaves both
             // options unselected.
