@@ -1,6 +1,5 @@
 using DorleVan.Application.Navigation.NavigationPageViewModels.CategorySelection;
 using DorleVan.Application.Properties;
-using DorleVan.Domain.Contexts.Configuration.Component;
 using DorleVan.Domain.Contexts.TicketData;
 
 namespace DorleVan.Application.Navigation.Common.Validation.Validators
